@@ -59,7 +59,7 @@ namespace BraleVio
 							// Image.FromFile throws if the file is missing or is not a valid
 							// image, and that aborts the rest of the gallery. It also keeps the
 							// file open while the image is alive.
-							ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\pg_access\\pg1.gif");
+							ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/pg_access/pg1.gif");
 							image_path[1]		= "/pg_access/pg1.gif";
 							toolTip1.SetToolTip(ImageArea[0], "Pole and Flag");
 						}
@@ -73,8 +73,8 @@ namespace BraleVio
 						// The disk path is built from ImportTypeImageDir, while image_path stores
 						// ImportTypeImageSubDir plus the same filename. Both must refer to the
 						// same file for later lookups by image_path to match what is shown.
-						ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[0,import_type_index]);		
+						ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[0,import_type_index]);		
 	
 						image_path[1]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[0,import_type_index];
 						toolTip1.SetToolTip(ImageArea[0], (string)ImportTypeTooltip[0,import_type_index]);	
@@ -89,7 +89,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\pg_access\\pg2.gif");
+							ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/pg_access/pg2.gif");
 							image_path[2]		= "/pg_access/pg2.gif";
 							toolTip1.SetToolTip(ImageArea[1], "PG Accessories #2");
 						}
@@ -100,8 +100,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[1,import_type_index]);		
+						ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[1,import_type_index]);		
 	
 						image_path[2]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[1,import_type_index];
 						toolTip1.SetToolTip(ImageArea[1], (string)ImportTypeTooltip[1,import_type_index]);						
@@ -113,7 +113,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\pg_access\\pg3.gif");
+							ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/pg_access/pg3.gif");
 							image_path[3]		= "/pg_access/pg3.gif";
 							toolTip1.SetToolTip(ImageArea[2], "PG Accessories #3");
 						}
@@ -124,8 +124,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[2,import_type_index]);		
+						ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[2,import_type_index]);		
 	
 						image_path[3]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[2,import_type_index];
 						toolTip1.SetToolTip(ImageArea[2], (string)ImportTypeTooltip[2,import_type_index]);						
@@ -137,7 +137,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\pg_access\\pg4.gif");
+							ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/pg_access/pg4.gif");
 							image_path[4]		= "/pg_access/pg4.gif";
 							toolTip1.SetToolTip(ImageArea[3], "PG Accessories #4");
 						}
@@ -148,8 +148,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[3,import_type_index]);		
+						ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[3,import_type_index]);		
 	
 						image_path[4]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[3,import_type_index];
 						toolTip1.SetToolTip(ImageArea[3], (string)ImportTypeTooltip[3,import_type_index]);						
@@ -161,7 +161,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\pg_access\\pg5.gif");
+							ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/pg_access/pg5.gif");
 							image_path[5]		= "/pg_access/pg5.gif";
 							toolTip1.SetToolTip(ImageArea[4], "PG Accessories #5");
 						}
@@ -172,8 +172,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[4,import_type_index]);		
+						ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[4,import_type_index]);		
 	
 						image_path[5]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[4,import_type_index];
 						toolTip1.SetToolTip(ImageArea[4], (string)ImportTypeTooltip[4,import_type_index]);						
@@ -185,7 +185,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\pg_access\\pg6.gif");
+							ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/pg_access/pg6.gif");
 							image_path[6]		= "/pg_access/pg6.gif";
 							toolTip1.SetToolTip(ImageArea[5], "PG Accessories #6");
 						}
@@ -196,8 +196,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[5,import_type_index]);		
+						ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[5,import_type_index]);		
 	
 						image_path[6]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[5,import_type_index];
 						toolTip1.SetToolTip(ImageArea[5], (string)ImportTypeTooltip[5,import_type_index]);						
@@ -252,7 +252,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\planters\\planter1.gif");
+							ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/planters/planter1.gif");
 							image_path[1]		= "/planters/planter1.gif";
 							toolTip1.SetToolTip(ImageArea[0], "White Cedar Planter");
 						}
@@ -263,8 +263,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[0,import_type_index]);		
+						ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[0,import_type_index]);		
 	
 						image_path[1]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[0,import_type_index];
 						toolTip1.SetToolTip(ImageArea[0], (string)ImportTypeTooltip[0,import_type_index]);	
@@ -277,7 +277,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\planters\\planter2.gif");
+							ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/planters/planter2.gif");
 							image_path[2]		= "/planters/planter2.gif";
 							toolTip1.SetToolTip(ImageArea[1], "Windsor Square Lattice Planter");
 						}
@@ -288,8 +288,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[1,import_type_index]);		
+						ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[1,import_type_index]);		
 	
 						image_path[2]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[1,import_type_index];
 						toolTip1.SetToolTip(ImageArea[1], (string)ImportTypeTooltip[1,import_type_index]);						
@@ -301,7 +301,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\planters\\planter3.gif");
+							ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/planters/planter3.gif");
 							image_path[3]		= "/planters/planter3.gif";
 							toolTip1.SetToolTip(ImageArea[2], "Eurocast Square Acanthus Planter");
 						}
@@ -312,8 +312,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[2,import_type_index]);		
+						ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[2,import_type_index]);		
 	
 						image_path[3]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[2,import_type_index];
 						toolTip1.SetToolTip(ImageArea[2], (string)ImportTypeTooltip[2,import_type_index]);						
@@ -325,7 +325,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\planters\\planter4.gif");
+							ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/planters/planter4.gif");
 							image_path[4]		= "/planters/planter4.gif";
 							toolTip1.SetToolTip(ImageArea[3], "White Cedar Window Box");
 						}
@@ -336,8 +336,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[3,import_type_index]);		
+						ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[3,import_type_index]);		
 	
 						image_path[4]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[3,import_type_index];
 						toolTip1.SetToolTip(ImageArea[3], (string)ImportTypeTooltip[3,import_type_index]);						
@@ -349,7 +349,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\planters\\planter5.gif");
+							ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/planters/planter5.gif");
 							image_path[5]		= "/planters/planter5.gif";
 							toolTip1.SetToolTip(ImageArea[4], "White Cedar Storage Box");
 						}
@@ -360,8 +360,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[4,import_type_index]);		
+						ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[4,import_type_index]);		
 	
 						image_path[5]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[4,import_type_index];
 						toolTip1.SetToolTip(ImageArea[4], (string)ImportTypeTooltip[4,import_type_index]);						
@@ -373,7 +373,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\planters\\planter6.gif");
+							ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/planters/planter6.gif");
 							image_path[6]		= "/planters/planter6.gif";
 							toolTip1.SetToolTip(ImageArea[5], "Teak Storage Box");
 						}
@@ -384,8 +384,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[5,import_type_index]);		
+						ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[5,import_type_index]);		
 	
 						image_path[6]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[5,import_type_index];
 						toolTip1.SetToolTip(ImageArea[5], (string)ImportTypeTooltip[5,import_type_index]);						
@@ -452,7 +452,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\plants\\plant1.gif");
+							ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/plants/plant1.gif");
 							image_path[1] = "/plants/plant1.gif";
 							toolTip1.SetToolTip(ImageArea[0], "Plant #1");
 						}
@@ -463,8 +463,8 @@ namespace BraleVio
 					}
 					else
 					{	
-						ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[0,import_type_index]);		
+						ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[0,import_type_index]);		
 	
 						image_path[1]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[0,import_type_index];
 						toolTip1.SetToolTip(ImageArea[0], (string)ImportTypeTooltip[0,import_type_index]);											
@@ -477,7 +477,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\plants\\plant2.gif");
+							ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/plants/plant2.gif");
 							image_path[2]		= "/plants/plant2.gif";
 							toolTip1.SetToolTip(ImageArea[1], "Plant #2");
 						}
@@ -488,8 +488,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[1,import_type_index]);		
+						ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[1,import_type_index]);		
 	
 						image_path[2]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[1,import_type_index];					
 						toolTip1.SetToolTip(ImageArea[1], (string)ImportTypeTooltip[1,import_type_index]);
@@ -502,7 +502,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\plants\\plant3.gif");
+							ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/plants/plant3.gif");
 							image_path[3]		= "/plants/plant3.gif";
 							toolTip1.SetToolTip(ImageArea[2], "Plant #3");
 						}
@@ -513,8 +513,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[2,import_type_index]);		
+						ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[2,import_type_index]);		
 	
 						image_path[3]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[2,import_type_index];
 						toolTip1.SetToolTip(ImageArea[2], (string)ImportTypeTooltip[2,import_type_index]);	
@@ -527,7 +527,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\plants\\plant4.gif");
+							ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/plants/plant4.gif");
 							image_path[4]		= "/plants/plant4.gif";
 							toolTip1.SetToolTip(ImageArea[3], "Plant #4");
 						}
@@ -538,8 +538,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[3,import_type_index]);		
+						ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[3,import_type_index]);		
 	
 						image_path[4]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[3,import_type_index];
 						toolTip1.SetToolTip(ImageArea[3], (string)ImportTypeTooltip[3,import_type_index]);
@@ -552,7 +552,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\plants\\plant5.gif");
+							ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/plants/plant5.gif");
 							image_path[5]		= "/plants/plant5.gif";
 							toolTip1.SetToolTip(ImageArea[4], "Plant #5");
 						}
@@ -563,8 +563,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[4,import_type_index]);		
+						ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[4,import_type_index]);		
 	
 						image_path[5]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[4,import_type_index];
 						toolTip1.SetToolTip(ImageArea[4], (string)ImportTypeTooltip[4,import_type_index]);	
@@ -577,7 +577,7 @@ namespace BraleVio
 					{
 						if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
 						{
-							ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\plants\\plant6.gif");
+							ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/plants/plant6.gif");
 							image_path[6]		= "/plants/plant6.gif";
 							toolTip1.SetToolTip(ImageArea[5], "Plant #6");
 						}
@@ -588,8 +588,8 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "\\image\\" 
-							+ ImportTypeImageDir[import_type_index] +"\\" +  ImportTypeFilename[5,import_type_index]);		
+						ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
+							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[5,import_type_index]);		
 	
 						image_path[6]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[5,import_type_index];
 						toolTip1.SetToolTip(ImageArea[5], (string)ImportTypeTooltip[5,import_type_index]);	

@@ -283,19 +283,19 @@ namespace BraleVio
 						string file2=saveFileDialog1.FileName;
 						string s3=file2.ToString();
 						int len=file2.Length;
-						int ind=s3.LastIndexOf(@"\");
+						int ind=s3.LastIndexOf(Path.DirectorySeparatorChar);
 						string str=file2;
 						string[] An_Array;
 						int Upper;
 			
 						// Rebuilds the chosen file's folder. For "C:\a\b\x.jpg", Upper is 3, s2
 						// becomes "\C:\a\b" and s8 "C:\a\b".
-						An_Array=str.Split('\\');
+						An_Array=str.Split(Path.DirectorySeparatorChar);
 						Upper=An_Array.GetUpperBound(0);
 						String s2 = "";
 					
 						for(int i = 0; i<= Upper-1;i++)
-						{s2 = s2 + "\\" + An_Array[i].ToString();}
+						{s2 = s2 + Path.DirectorySeparatorChar + An_Array[i].ToString();}
 						
 						string s7 = s3.Substring(ind+1);
 					    // Drops the last four characters, so "x.jpg" gives "x"; this assumes a
@@ -306,7 +306,7 @@ namespace BraleVio
 
 						// This is an ordinal string comparison, so case and separators must match
 						// RootPath exactly.
-						if(s8==cAppInfo.RootPath + "\\Gallery")
+						if(s8==Path.Combine(cAppInfo.RootPath, "Gallery"))
 						{
 							MessageBox.Show(this," Design already exists. Please save in a different Folder." , "BraleVio" , MessageBoxButtons.OK , MessageBoxIcon.Warning);
 							System.IO.File.Delete(file1);

@@ -85,15 +85,15 @@ namespace BraleVio
             string ls_rootpath = cAppInfo.RootPath.ToString();
 
             //Header Image
-            Image imgHeader = Image.FromFile(ls_rootpath + "\\image\\report_template_4_head.GIF");
+            Image imgHeader = Image.FromFile(ls_rootpath + "/image/report_template_4_head.GIF");
             Point pHeader = new Point(135, 110);
 
             //Footer Image
-            Image imgFooter = Image.FromFile(ls_rootpath + "\\image\\report_template_4_footer.GIF");
+            Image imgFooter = Image.FromFile(ls_rootpath + "/image/report_template_4_footer.GIF");
             Point pFooter = new Point(135, 676);
 
             //Horizontal Separator Image
-            Image imgHLine = Image.FromFile(ls_rootpath + "\\image\\report_template_4_hline.GIF");
+            Image imgHLine = Image.FromFile(ls_rootpath + "/image/report_template_4_hline.GIF");
             // Rules at y 171, then every 70 pixels from 234 to 654, bounding the seven plant rows.
             Point pHLine1 = new Point(135, 171);
             Point pHline2 = new Point(135, 515);
@@ -106,22 +106,22 @@ namespace BraleVio
             Point pHLine9 = new Point(135, 654);
 
             //Vertical Separator Image
-            Image imgVLine = Image.FromFile(ls_rootpath + "\\image\\report_template_4_vline.GIF");
+            Image imgVLine = Image.FromFile(ls_rootpath + "/image/report_template_4_vline.GIF");
             Point pVLine1 = new Point(228, 172);
 
             //Top Border Image
-            Image imgTopBorder = Image.FromFile(ls_rootpath + "\\image\\report_template_4_border_top.GIF");
+            Image imgTopBorder = Image.FromFile(ls_rootpath + "/image/report_template_4_border_top.GIF");
             Point pTopBorder = new Point(125, 100);
             //Left Border Image
-            Image imgLeftBorder = Image.FromFile(ls_rootpath + "\\image\\report_template_4_border_left.GIF");
+            Image imgLeftBorder = Image.FromFile(ls_rootpath + "/image/report_template_4_border_left.GIF");
             Point pLeftBorder = new Point(125, 101);
 
             //Right Border Image
-            Image imgRightBorder = Image.FromFile(ls_rootpath + "\\image\\report_template_4_border_right.GIF");
+            Image imgRightBorder = Image.FromFile(ls_rootpath + "/image/report_template_4_border_right.GIF");
             Point pRightBorder = new Point(862, 101);
 
             //Bottom Border Image
-            Image imgBottomBorder = Image.FromFile(ls_rootpath + "\\image\\report_template_4_border_bottom.GIF");
+            Image imgBottomBorder = Image.FromFile(ls_rootpath + "/image/report_template_4_border_bottom.GIF");
             Point pBottomBorder = new Point(125, 774);
 
             // The borders are drawn last so they lie over the ends of the rules.
@@ -232,7 +232,7 @@ namespace BraleVio
 
                         PointF ptnfCurrent = new PointF(0, 0);
                         iImage2_X += 70;
-                        Image imgPlantImage = Image.FromFile(cAppInfo.RootPath + "\\image\\" + dbmanager.Ds.Tables["Sr_Detail"].Rows[iRowCount].ItemArray[0]);
+                        Image imgPlantImage = Image.FromFile(cAppInfo.RootPath + "/image/" + dbmanager.Ds.Tables["Sr_Detail"].Rows[iRowCount].ItemArray[0]);
                         Rectangle rctImage = new Rectangle(iImage1_X, iImage2_X, iImage_Width, iImage_Height);
                         grfx.DrawImage(imgPlantImage, rctImage);
 
@@ -248,20 +248,20 @@ namespace BraleVio
                             {
                                 if (iLight == 0)
                                 {
-                                    Image imgTempImage3 = Image.FromFile(cAppInfo.RootPath + "\\image\\" + split[iLight]);
+                                    Image imgTempImage3 = Image.FromFile(cAppInfo.RootPath + "/image/" + split[iLight]);
                                     Rectangle rctTemplateImage3 = new Rectangle(iImage3_X, iTemp3_X, iTemp_Width, iTemp_Height);
                                     grfx.DrawImage(imgTempImage3, rctTemplateImage3);
                                 }
                                 if (iLight == 1)
                                 {
 
-                                    Image imgTempImage4 = Image.FromFile(cAppInfo.RootPath + "\\image\\" + split[iLight]);
+                                    Image imgTempImage4 = Image.FromFile(cAppInfo.RootPath + "/image/" + split[iLight]);
                                     Rectangle rctTemplateImage4 = new Rectangle(iImage4_X, iTemp4_X, iTemp_Width, iTemp_Height);
                                     grfx.DrawImage(imgTempImage4, rctTemplateImage4);
                                 }
                                 if (iLight == 2)
                                 {
-                                    Image imgTempImage5 = Image.FromFile(cAppInfo.RootPath + "\\image\\" + split[iLight]);
+                                    Image imgTempImage5 = Image.FromFile(cAppInfo.RootPath + "/image/" + split[iLight]);
                                     Rectangle rctTemplateImage5 = new Rectangle(iImage5_X, iTemp5_X, iTemp_Width, iTemp_Height);
                                     grfx.DrawImage(imgTempImage5, rctTemplateImage5);
 

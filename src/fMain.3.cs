@@ -54,6 +54,8 @@ namespace BraleVio
 			{
 				boolMouseDown = true;
 				boolmulch = true;
+				// A texture chosen again starts a new outline.
+				al.Clear();
 			}
 			// This test runs after the hardscape branch, so boolMulchDisable alone decides the
 			// final value of boolmulch.
@@ -428,10 +430,11 @@ namespace BraleVio
 			boolMove = false;
 
 			_dragging = false;
-			if (hardscape)
+			if (hardscape && boolDraw)
 			{
-				// In hardscape mode each mouse-up adds one outline vertex, stored as an "x,y"
-				// string offset by 2 pixels; for example, a release at (100,50) stores "102,52".
+				// In hardscape mode each mouse-up of a press that Form1_MouseDown took as drawing
+				// adds one outline vertex, stored as an "x,y" string offset by 2 pixels; for
+				// example, a release at (100,50) stores "102,52".
 				al.Add((e.X + 2) + "," + (e.Y + 2));
 				if (al.Count > 0)
 				{
@@ -494,13 +497,13 @@ namespace BraleVio
 					// choice.
 					if (ImportTypeArea[0, import_type_index] == 0)
 					{
-						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\hardscapes\\hardscape1.gif");
+						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + "/image/hardscapes/hardscape1.gif");
 						image_path[1] = "/hardscapes/hardscape1.gif";
 						toolTip1.SetToolTip(ImageArea[0], "Green Lawn");
 					}
 					else
 					{
-						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\"+ImportTypeImageDir[import_type_index]+"\\"+ImportTypeFilename[0, import_type_index]);
+						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + "/image/"+ImportTypeImageDir[import_type_index]+"/"+ImportTypeFilename[0, import_type_index]);
 						image_path[1] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0, import_type_index].ToString(); 
 						toolTip1.SetToolTip(ImageArea[0], ImportTypeTooltip[0, import_type_index].ToString());
 					}
@@ -508,64 +511,64 @@ namespace BraleVio
 					if (ImportTypeArea[1, import_type_index] == 0)
 					{
 						image_path[2] = "/hardscapes/hardscape2.gif";
-						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\hardscapes\\hardscape2.gif");
+						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + "/image/hardscapes/hardscape2.gif");
 						toolTip1.SetToolTip(ImageArea[1], "Red Cedar Mulch");
 					}
 					else
 					{
-						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\" + ImportTypeImageDir[import_type_index] + "\\" + ImportTypeFilename[1, import_type_index]);
+						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + "/image/" + ImportTypeImageDir[import_type_index] + "/" + ImportTypeFilename[1, import_type_index]);
 						image_path[2] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1, import_type_index].ToString(); 
 						toolTip1.SetToolTip(ImageArea[1], ImportTypeTooltip[1, import_type_index].ToString());
 					}
 					ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[2, import_type_index] == 0)
 					{
-						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\hardscapes\\hardscape3.gif");
+						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + "/image/hardscapes/hardscape3.gif");
 						image_path[3] = "/hardscapes/hardscape3.gif";
 						toolTip1.SetToolTip(ImageArea[2], "Pine Mulch");
 					}
 					else
 					{
-						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\" + ImportTypeImageDir[import_type_index] + "\\" + ImportTypeFilename[2, import_type_index]);
+						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + "/image/" + ImportTypeImageDir[import_type_index] + "/" + ImportTypeFilename[2, import_type_index]);
 						image_path[3] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2, import_type_index].ToString(); 
 						toolTip1.SetToolTip(ImageArea[2], ImportTypeTooltip[2, import_type_index].ToString());
 					}
 					ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[3, import_type_index] == 0)
 					{
-						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\hardscapes\\hardscape4.gif");
+						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + "/image/hardscapes/hardscape4.gif");
 						image_path[4] =  "/hardscapes/hardscape4.gif"; 
 						toolTip1.SetToolTip(ImageArea[3], "Black Dyed Mulch");
 					}
 					else
 					{
-						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\" + ImportTypeImageDir[import_type_index] + "\\" + ImportTypeFilename[3, import_type_index]);
+						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + "/image/" + ImportTypeImageDir[import_type_index] + "/" + ImportTypeFilename[3, import_type_index]);
 						image_path[4] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3, import_type_index].ToString(); 
 						toolTip1.SetToolTip(ImageArea[3], ImportTypeTooltip[3, import_type_index].ToString());
 					}
 					ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[4, import_type_index] == 0)
 					{
-						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\hardscapes\\hardscape5.gif");
+						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + "/image/hardscapes/hardscape5.gif");
 						image_path[5] = "/hardscapes/hardscape5.gif";
 						toolTip1.SetToolTip(ImageArea[4], "Grey Gravel");
 					}
 					else
 					{
-						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\" + ImportTypeImageDir[import_type_index] + "\\" + ImportTypeFilename[4, import_type_index]);
+						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + "/image/" + ImportTypeImageDir[import_type_index] + "/" + ImportTypeFilename[4, import_type_index]);
 						image_path[5] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[4], ImportTypeTooltip[4, import_type_index].ToString());
 					}
 					ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[5, import_type_index] == 0)
 					{
-						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\hardscapes\\hardscape6.gif");
+						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + "/image/hardscapes/hardscape6.gif");
 						image_path[6] = "/hardscapes/hardscape6.gif";
 						toolTip1.SetToolTip(ImageArea[5], "Lattice");
 					}
 					else
 					{
-						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\" + ImportTypeImageDir[import_type_index] + "\\" + ImportTypeFilename[5, import_type_index]);
+						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + "/image/" + ImportTypeImageDir[import_type_index] + "/" + ImportTypeFilename[5, import_type_index]);
 						image_path[6] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[5], ImportTypeTooltip[5, import_type_index].ToString());
 					}
@@ -616,78 +619,78 @@ namespace BraleVio
 					import_type_index = 12; //putting_greens
 					if (ImportTypeArea[0, import_type_index] == 0)
 					{
-						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\putting_greens\\putting_green1.jpg");
+						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + "/image/putting_greens/putting_green1.jpg");
 						image_path[1] = "/putting_greens/putting_green1.jpg";
 						toolTip1.SetToolTip(ImageArea[0], "Synthetic Green");
 					}
 					else
 					{
-						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\" + ImportTypeImageDir[import_type_index] + "\\" + ImportTypeFilename[0, import_type_index]);
+						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + "/image/" + ImportTypeImageDir[import_type_index] + "/" + ImportTypeFilename[0, import_type_index]);
 						image_path[1] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0, import_type_index].ToString(); 
 						toolTip1.SetToolTip(ImageArea[0], ImportTypeTooltip[0, import_type_index].ToString());
 					}
 					ImageArea[0].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[1, import_type_index] == 0)
 					{
-						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\putting_greens\\putting_green2.jpg");
+						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + "/image/putting_greens/putting_green2.jpg");
 						image_path[2] = "/putting_greens/putting_green2.jpg";
 						toolTip1.SetToolTip(ImageArea[1], "Gravel Border");
 					}
 					else
 					{
-						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\" + ImportTypeImageDir[import_type_index] + "\\" + ImportTypeFilename[1, import_type_index]);
+						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + "/image/" + ImportTypeImageDir[import_type_index] + "/" + ImportTypeFilename[1, import_type_index]);
 						image_path[2] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1, import_type_index].ToString(); 
 						toolTip1.SetToolTip(ImageArea[1], ImportTypeTooltip[1, import_type_index].ToString());
 					}
 					ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[2, import_type_index] == 0)
 					{
-						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\putting_greens\\putting_green3.jpg");
+						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + "/image/putting_greens/putting_green3.jpg");
 						image_path[3] = "/putting_greens/putting_green3.jpg";
 						toolTip1.SetToolTip(ImageArea[2], "Concrete Border");
 					}
 					else
 					{
-						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\" + ImportTypeImageDir[import_type_index] + "\\" + ImportTypeFilename[2, import_type_index]);
+						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + "/image/" + ImportTypeImageDir[import_type_index] + "/" + ImportTypeFilename[2, import_type_index]);
 						image_path[3] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2, import_type_index].ToString(); 
 						toolTip1.SetToolTip(ImageArea[2], ImportTypeTooltip[2, import_type_index].ToString());
 					}
 					ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[3, import_type_index] == 0)
 					{
-						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\putting_greens\\putting_green4.gif");
+						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + "/image/putting_greens/putting_green4.gif");
 						image_path[4] = "/putting_greens/putting_green4.gif";
 						toolTip1.SetToolTip(ImageArea[3], "Putting Green #4");
 					}
 					else
 					{
-						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\" + ImportTypeImageDir[import_type_index] + "\\" + ImportTypeFilename[3, import_type_index]);
+						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + "/image/" + ImportTypeImageDir[import_type_index] + "/" + ImportTypeFilename[3, import_type_index]);
 						image_path[4] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3, import_type_index].ToString(); 
 						toolTip1.SetToolTip(ImageArea[3], ImportTypeTooltip[3, import_type_index].ToString());
 					}
 					ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[4, import_type_index] == 0)
 					{
-						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\putting_greens\\putting_green5.gif");
+						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + "/image/putting_greens/putting_green5.gif");
 						image_path[5] = "/putting_greens/putting_green5.gif";
 						toolTip1.SetToolTip(ImageArea[4], "Putting Green #5");
 					}
 					else
 					{
-						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\" + ImportTypeImageDir[import_type_index] + "\\" + ImportTypeFilename[4, import_type_index]);
+						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + "/image/" + ImportTypeImageDir[import_type_index] + "/" + ImportTypeFilename[4, import_type_index]);
 						image_path[5] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4, import_type_index].ToString(); 
 						toolTip1.SetToolTip(ImageArea[4], ImportTypeTooltip[4, import_type_index].ToString());
 					}
 					ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[5, import_type_index] == 0)
 					{
-						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\putting_greens\\putting_green6.gif");
+						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + "/image/putting_greens/putting_green6.gif");
 						image_path[6] = "/putting_greens/putting_green6.gif";
 						toolTip1.SetToolTip(ImageArea[5], "Putting Green #6");
 					}
 					else
 					{
-						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + "\\image\\" + ImportTypeImageDir[import_type_index] + "\\" + ImportTypeFilename[5, import_type_index]);
+						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + "/image/" + ImportTypeImageDir[import_type_index] + "/" + ImportTypeFilename[5, import_type_index]);
 						image_path[6] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5, import_type_index].ToString(); 
 						toolTip1.SetToolTip(ImageArea[5], ImportTypeTooltip[5, import_type_index].ToString());
 					}

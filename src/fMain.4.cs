@@ -59,7 +59,7 @@ namespace BraleVio
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
 							// Image.FromFile throws if the file is missing or is not a readable
 							// image. The slots after this one are then left unfilled.
-							ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"\image\fountains\fountain1.gif");
+							ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"/image/fountains/fountain1.gif");
 							// image_path is one-based: slot 0 writes image_path[1] and slot 5
 							// writes image_path[6]. It holds the relative form with forward
 							// slashes, not the disk path loaded above.
@@ -74,7 +74,7 @@ namespace BraleVio
 						// filename, so the two directory tables serve different uses. For
 						// fountains slot 0 this reads ImportTypeFilename[0, 2] and writes
 						// image_path[1].
-						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[0, import_type_index]);
+						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[0, import_type_index]);
 						image_path[1] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0, import_type_index].ToString();
 						// Calling ToString on a null entry throws. Each imported slot therefore
 						// needs a non-null ImportTypeTooltip value.
@@ -85,70 +85,70 @@ namespace BraleVio
 					ImageArea[0].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[1, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"\image\fountains\fountain2.gif");
+							ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"/image/fountains/fountain2.gif");
 							image_path[2] = "/fountains/fountain2.gif";
 							toolTip1.SetToolTip(ImageArea[1], "Old Fashioned Pump");
 						} else {
 							DefaultImportImage(1);
 						}
 					} else {
-						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[1, import_type_index]);
+						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[1, import_type_index]);
 						image_path[2] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[1], ImportTypeTooltip[1, import_type_index].ToString());
 					}
 					ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[2, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"\image\fountains\fountain3.gif");
+							ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"/image/fountains/fountain3.gif");
 							image_path[3] = "/fountains/fountain3.gif";
 							toolTip1.SetToolTip(ImageArea[2], "Boy Pump Fountain");
 						} else {
 							DefaultImportImage(2);
 						}
 					} else {
-						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[2, import_type_index]);
+						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[2, import_type_index]);
 						image_path[3] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[2], ImportTypeTooltip[2, import_type_index].ToString());
 					}
 					ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[3, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"\image\fountains\fountain4.gif");
+							ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"/image/fountains/fountain4.gif");
 							image_path[4] = "/fountains/fountain4.gif";
 							toolTip1.SetToolTip(ImageArea[3], "Bamboo Cascade Fountain");
 						} else {
 							DefaultImportImage(3);
 						}
 					} else {
-						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[3, import_type_index]);
+						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[3, import_type_index]);
 						image_path[4] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[3], ImportTypeTooltip[3, import_type_index].ToString());
 					}
 					ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[4, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"\image\fountains\fountain5.gif");
+							ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"/image/fountains/fountain5.gif");
 							image_path[5] = "/fountains/fountain5.gif";
 							toolTip1.SetToolTip(ImageArea[4], "Reflection Pool with Stained Glass Kaleidoscope");
 						} else {
 							DefaultImportImage(4);
 						}
 					} else {
-						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[4, import_type_index]);
+						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[4, import_type_index]);
 						image_path[5] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[4], ImportTypeTooltip[4, import_type_index].ToString());
 					}
 					ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[5, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"\image\fountains\fountain6.gif");
+							ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"/image/fountains/fountain6.gif");
 							image_path[6] = "/fountains/fountain6.gif";
 							toolTip1.SetToolTip(ImageArea[5], "My Image #6");
 						} else {
 							DefaultImportImage(5);
 						}
 					} else {
-						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[5, import_type_index]);
+						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[5, import_type_index]);
 						image_path[6] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[5], ImportTypeTooltip[5, import_type_index].ToString());
 					}
@@ -202,14 +202,14 @@ namespace BraleVio
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
 							// Samples are taken from RootPath\image\gazebos, while image_path
 							// stores "/gazebos/..." for the same file.
-							ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"\image\gazebos\gazebo1.gif");
+							ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"/image/gazebos/gazebo1.gif");
 							image_path[1] = "/gazebos/gazebo1.gif";
 							toolTip1.SetToolTip(ImageArea[0], "12 ft. Cedar Octagon Gazebo");
 						} else {
 							DefaultImportImage(0);
 						}
 					} else {
-						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[0, import_type_index]);
+						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[0, import_type_index]);
 						image_path[1] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[0], ImportTypeTooltip[0, import_type_index].ToString());
 					}
@@ -218,70 +218,70 @@ namespace BraleVio
 					ImageArea[0].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[1, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"\image\gazebos\gazebo2.gif");
+							ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"/image/gazebos/gazebo2.gif");
 							image_path[2] = "/gazebos/gazebo2.gif";
 							toolTip1.SetToolTip(ImageArea[1], "10 ft. Treated Pine Octagon Gazebo");
 						} else {
 							DefaultImportImage(1);
 						}
 					} else {
-						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[1, import_type_index]);
+						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[1, import_type_index]);
 						image_path[2] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[1], ImportTypeTooltip[1, import_type_index].ToString());
 					}
 					ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[2, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"\image\gazebos\gazebo3.gif");
+							ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"/image/gazebos/gazebo3.gif");
 							image_path[3] = "/gazebos/gazebo3.gif";
 							toolTip1.SetToolTip(ImageArea[2], "10 ft. Vinyl Gazebo");
 						} else {
 							DefaultImportImage(2);
 						}
 					} else {
-						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[2, import_type_index]);
+						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[2, import_type_index]);
 						image_path[3] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[2], ImportTypeTooltip[2, import_type_index].ToString());
 					}
 					ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[3, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"\image\gazebos\gazebo4.gif");
+							ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"/image/gazebos/gazebo4.gif");
 							image_path[4] = "/gazebos/gazebo4.gif";
 							toolTip1.SetToolTip(ImageArea[3], "8x12 Vinyl Rectangular Gazebo");
 						} else {
 							DefaultImportImage(3);
 						}
 					} else {
-						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[3, import_type_index]);
+						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[3, import_type_index]);
 						image_path[4] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[3], ImportTypeTooltip[3, import_type_index].ToString());
 					}
 					ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[4, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"\image\gazebos\gazebo5.gif");
+							ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"/image/gazebos/gazebo5.gif");
 							image_path[5] = "/gazebos/gazebo5.gif";
 							toolTip1.SetToolTip(ImageArea[4], "Gazebo #5");
 						} else {
 							DefaultImportImage(4);
 						}
 					} else {
-						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[4, import_type_index]);
+						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[4, import_type_index]);
 						image_path[5] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[4], ImportTypeTooltip[4, import_type_index].ToString());
 					}
 					ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[5, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"\image\gazebos\gazebo6.gif");
+							ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"/image/gazebos/gazebo6.gif");
 							image_path[6] = "/gazebos/gazebo6.gif";
 							toolTip1.SetToolTip(ImageArea[5], "Gazebo #6");
 						} else {
 							DefaultImportImage(5);
 						}
 					} else {
-						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[5, import_type_index]);
+						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[5, import_type_index]);
 						image_path[6] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[5], ImportTypeTooltip[5, import_type_index].ToString());
 					}
@@ -332,84 +332,84 @@ namespace BraleVio
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
 							// If this file is missing the call throws, so grills slots 1 to 5 stay
 							// as ImageAreaPicturebox_Null left them.
-							ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"\image\grills\grill1.gif");
+							ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"/image/grills/grill1.gif");
 							image_path[1] = "/grills/grill1.gif";
 							toolTip1.SetToolTip(ImageArea[0], "Bonfire Firepit");
 						} else {
 							DefaultImportImage(0);
 						}
 					} else {
-						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[0, import_type_index]);
+						ImageArea[0].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[0, import_type_index]);
 						image_path[1] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[0], ImportTypeTooltip[0, import_type_index].ToString());
 					}
 					ImageArea[0].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[1, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"\image\grills\grill2.gif");
+							ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"/image/grills/grill2.gif");
 							image_path[2] = "/grills/grill2.gif";
 							toolTip1.SetToolTip(ImageArea[1], "Stainless Steel Grill Cart");
 						} else {
 							DefaultImportImage(1);
 						}
 					} else {
-						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[1, import_type_index]);
+						ImageArea[1].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[1, import_type_index]);
 						image_path[2] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[1], ImportTypeTooltip[1, import_type_index].ToString());
 					}
 					ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[2, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"\image\grills\grill3.gif");
+							ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"/image/grills/grill3.gif");
 							image_path[3] = "/grills/grill3.gif";
 							toolTip1.SetToolTip(ImageArea[2], "Steel Porcelain Patio Pit Black");
 						} else {
 							DefaultImportImage(2);
 						}
 					} else {
-						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[2, import_type_index]);
+						ImageArea[2].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[2, import_type_index]);
 						image_path[3] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[2], ImportTypeTooltip[2, import_type_index].ToString());
 					}
 					ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[3, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"\image\grills\grill4.gif");
+							ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"/image/grills/grill4.gif");
 							image_path[4] = "/grills/grill4.gif";
 							toolTip1.SetToolTip(ImageArea[3], "Fire Ring");
 						} else {
 							DefaultImportImage(3);
 						}
 					} else {
-						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[3, import_type_index]);
+						ImageArea[3].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[3, import_type_index]);
 						image_path[4] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[3], ImportTypeTooltip[3, import_type_index].ToString());
 					}
 					ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[4, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"\image\grills\grill5.gif");
+							ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"/image/grills/grill5.gif");
 							image_path[5] = "/grills/grill5.gif";
 							toolTip1.SetToolTip(ImageArea[4], "Cast Iron Chimenea");
 						} else {
 							DefaultImportImage(4);
 						}
 					} else {
-						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[4, import_type_index]);
+						ImageArea[4].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[4, import_type_index]);
 						image_path[5] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[4], ImportTypeTooltip[4, import_type_index].ToString());
 					}
 					ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
 					if (ImportTypeArea[5, import_type_index] == 0) {
 						if (ConfigurationSettings.AppSettings["lvmode"] == "on") {
-							ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"\image\grills\grill6.gif");
+							ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"/image/grills/grill6.gif");
 							image_path[6] = "/grills/grill6.gif";
 							toolTip1.SetToolTip(ImageArea[5], "Grill #6");
 						} else {
 							DefaultImportImage(5);
 						}
 					} else {
-						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[5, import_type_index]);
+						ImageArea[5].Image = Image.FromFile(cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[5, import_type_index]);
 						image_path[6] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5, import_type_index].ToString();
 						toolTip1.SetToolTip(ImageArea[5], ImportTypeTooltip[5, import_type_index].ToString());
 					}

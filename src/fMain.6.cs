@@ -59,24 +59,24 @@ namespace BraleVio
                     fname = saveFileDialog1.FileName;
                     str = fname.ToString();
                     j = fname.Length;
-                    int i = str.LastIndexOf("\\");
+                    int i = str.LastIndexOf(Path.DirectorySeparatorChar);
                     str1 = str.Substring(i + 1);
                     // Drops the last four characters to get the bare name for the message, e.g.
                     // "C:\Designs\yard.jpg" gives "yard". This assumes a four-character extension
                     // such as ".jpg".
                     str1 = str1.Remove(str1.Length - 4, 4);
-                    string[] parts = fname.Split('\\');
+                    string[] parts = fname.Split(Path.DirectorySeparatorChar);
                     this.conct = "";
-                    // Joins every part except the file name, each with a leading backslash.
+                    // Joins every part except the file name, each with a leading separator.
                     // Substring(1) below then removes the first one, e.g.
                     // {"C:","Designs","yard.jpg"} gives "\C:\Designs" and then "C:\Designs".
                     for (i = 0; i < parts.GetUpperBound(0); i++) {
-                        this.conct = this.conct + @"\" + parts[i].ToString();
+                        this.conct = this.conct + Path.DirectorySeparatorChar + parts[i].ToString();
                     }
                     st = (this.conct.Substring(1)).ToString();
                     // Exact, case-sensitive string match, so the Gallery folder is caught only
                     // when the path is spelled the same way as RootPath.
-                    if (st == cAppInfo.RootPath + "\\Gallery") {
+                    if (st == Path.Combine(cAppInfo.RootPath, "Gallery")) {
                         MessageBox.Show(this, " Design  exists. Please save in a different Folder.", "BraleVio", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         System.IO.File.Delete(fname);
                     } else {
@@ -122,7 +122,7 @@ namespace BraleVio
             g1.ReleaseHdc(dc1);
             g2.ReleaseHdc(dc2);
 
-            string self = cAppInfo.RootPath + "\\Temp\\Captured.jpg";
+            string self = cAppInfo.RootPath + "/Temp/Captured.jpg";
             //Save Whole Screen
             MyImage.Save(self, ImageFormat.Jpeg);
 
@@ -138,7 +138,7 @@ namespace BraleVio
             // create new LoadImage primitive
             mainImg = new LoadImage();
             // set its image file path
-            mainImg.FilePath = (cAppInfo.RootPath + "\\Temp\\Captured.jpg");
+            mainImg.FilePath = (cAppInfo.RootPath + "/Temp/Captured.jpg");
 
 
             //move the primitive to the end to ensure it is at the back.
@@ -469,22 +469,6 @@ namespace BraleVio
 
 
             //Plant Contextual Menu Handleres
-            ImageArea1.DoubleClick += new EventHandler(ImageArea_DoubleClickHandler);
-            ImageArea2.DoubleClick += new EventHandler(ImageArea_DoubleClickHandler);
-            ImageArea3.DoubleClick += new EventHandler(ImageArea_DoubleClickHandler);
-            ImageArea4.DoubleClick += new EventHandler(ImageArea_DoubleClickHandler);
-            ImageArea5.DoubleClick += new EventHandler(ImageArea_DoubleClickHandler);
-            ImageArea6.DoubleClick += new EventHandler(ImageArea_DoubleClickHandler);
-            tsmiResize10.Click += new EventHandler(tsmiResize_Click_Handler);
-            tsmiResize20.Click += new EventHandler(tsmiResize_Click_Handler);
-            tsmiResize30.Click += new EventHandler(tsmiResize_Click_Handler);
-            tsmiResize40.Click += new EventHandler(tsmiResize_Click_Handler);
-            tsmiResize50.Click += new EventHandler(tsmiResize_Click_Handler);
-            tsmiResize60.Click += new EventHandler(tsmiResize_Click_Handler);
-            tsmiResize70.Click += new EventHandler(tsmiResize_Click_Handler);
-            tsmiResize80.Click += new EventHandler(tsmiResize_Click_Handler);
-            tsmiResize90.Click += new EventHandler(tsmiResize_Click_Handler);
-            tsmiResize100.Click += new EventHandler(tsmiResize_Click_Handler);
             tsmiFileClear.Click += new EventHandler(tsmiFile_ClickHandler);
             tsmiFileLoad.Click += new EventHandler(tsmiFile_ClickHandler);
             tsmiFilePlantBio.Click += new EventHandler(tsmiFile_ClickHandler);

@@ -45,13 +45,13 @@ namespace BraleVio
                     import_type_index=13;
                     if(ImportTypeArea[0,import_type_index] == 0)
                     {
-                        ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\walkway_patio\walkway1.gif");
+                        ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway1.gif");
                         image_path[1] = @"/walkway_patio/walkway1.gif";
                         toolTip1.SetToolTip((Control)ImageArea[0], "Tan and Grey Bricks");
                     }
                     else
                     {
-                        ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[0,import_type_index]);
+                        ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[0,import_type_index]);
                         image_path[1] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[0], ImportTypeTooltip[0,import_type_index].ToString());
                     }
@@ -59,13 +59,13 @@ namespace BraleVio
 
                     if(ImportTypeArea[1,import_type_index] == 0)
                     {
-                        ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\walkway_patio\walkway2.gif");
+                        ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway2.gif");
                         image_path[2] = @"/walkway_patio/walkway2.gif";
                         toolTip1.SetToolTip((Control)ImageArea[1], "White Stones");
                     }
                     else
                     {
-                        ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[1,import_type_index]);
+                        ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[1,import_type_index]);
                         image_path[2] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[1], ImportTypeTooltip[1,import_type_index].ToString());
                     }
@@ -73,13 +73,13 @@ namespace BraleVio
 
                     if(ImportTypeArea[2,import_type_index] == 0)
                     {
-                        ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\walkway_patio\walkway3.jpg");
+                        ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway3.jpg");
                         image_path[3] = @"/walkway_patio/walkway3.jpg";
                         toolTip1.SetToolTip((Control)ImageArea[2], "Grey Bricks");
                     }
                     else
                     {
-                        ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[2,import_type_index]);
+                        ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[2,import_type_index]);
                         image_path[3] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[2], ImportTypeTooltip[2,import_type_index].ToString());
                     }
@@ -87,13 +87,13 @@ namespace BraleVio
 
                     if(ImportTypeArea[3,import_type_index] == 0)
                     {
-                        ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\walkway_patio\walkway4.jpg");
+                        ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway4.jpg");
                         image_path[4] = @"/walkway_patio/walkway4.jpg";
                         toolTip1.SetToolTip((Control)ImageArea[3], "Cobblestone");
                     }
                     else
                     {
-                        ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[3,import_type_index]);
+                        ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[3,import_type_index]);
                         image_path[4] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[3], ImportTypeTooltip[3,import_type_index].ToString());
                     }
@@ -101,13 +101,13 @@ namespace BraleVio
 
                     if(ImportTypeArea[4,import_type_index] == 0)
                     {
-                        ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\walkway_patio\walkway5.jpg");
+                        ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway5.jpg");
                         image_path[5] = @"/walkway_patio/walkway5.jpg";
                         toolTip1.SetToolTip((Control)ImageArea[4], "Red Bricks");
                     }
                     else
                     {
-                        ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[4,import_type_index]);
+                        ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[4,import_type_index]);
                         image_path[5] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[4], ImportTypeTooltip[4,import_type_index].ToString());
                     }
@@ -115,13 +115,13 @@ namespace BraleVio
 
                     if(ImportTypeArea[5,import_type_index] == 0)
                     {
-                        ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\walkway_patio\walkway6.jpg");
+                        ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway6.jpg");
                         image_path[6] = @"/walkway_patio/walkway6.jpg";
                         toolTip1.SetToolTip((Control)ImageArea[5], "Cross-hatch bricks");
                     }
                     else
                     {
-                        ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[5,import_type_index]);
+                        ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[5,import_type_index]);
                         image_path[6] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[5], ImportTypeTooltip[5,import_type_index].ToString());
                     }
@@ -170,7 +170,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\arbors\arbor1.gif");
+                            ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor1.gif");
                             image_path[1] = @"/arbors/arbor1.gif";
                             toolTip1.SetToolTip((Control)ImageArea[0], "Yorkshire Arbor");
                         }
@@ -181,7 +181,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[0,import_type_index]);
+                        ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[0,import_type_index]);
                         image_path[1] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[0], ImportTypeTooltip[0,import_type_index].ToString());
                     }
@@ -192,7 +192,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\arbors\arbor2.gif");
+                            ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor2.gif");
                             image_path[2] = @"/arbors/arbor2.gif";
                             toolTip1.SetToolTip((Control)ImageArea[1], "Brookfield Arbor");
                         }
@@ -203,7 +203,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[1,import_type_index]);
+                        ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[1,import_type_index]);
                         image_path[2] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[1], ImportTypeTooltip[1,import_type_index].ToString());
                     }
@@ -213,7 +213,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\arbors\arbor3.gif");
+                            ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor3.gif");
                             image_path[3] = @"/arbors/arbor3.gif";
                             toolTip1.SetToolTip((Control)ImageArea[2], "Fairfield Arbor");
                         }
@@ -224,7 +224,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[2,import_type_index]);
+                        ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[2,import_type_index]);
                         image_path[3] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[2], ImportTypeTooltip[2,import_type_index].ToString());
                     }
@@ -234,7 +234,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\arbors\arbor4.gif");
+                            ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor4.gif");
                             image_path[4] = @"/arbors/arbor4.gif";
                             toolTip1.SetToolTip((Control)ImageArea[3], "Nantucket Arbor");
                         }
@@ -245,7 +245,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[3,import_type_index]);
+                        ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[3,import_type_index]);
                         image_path[4] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[3], ImportTypeTooltip[3,import_type_index].ToString());
                     }
@@ -255,7 +255,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\arbors\arbor5.gif");
+                            ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor5.gif");
                             image_path[5] = @"/arbors/arbor5.gif";
                             toolTip1.SetToolTip((Control)ImageArea[4], "Springfield Arbor");
                         }
@@ -266,7 +266,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[4,import_type_index]);
+                        ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[4,import_type_index]);
                         image_path[5] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[4], ImportTypeTooltip[4,import_type_index].ToString());
                     }
@@ -276,7 +276,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\arbors\arbor6.gif");
+                            ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor6.gif");
                             image_path[6] = @"/arbors/arbor6.gif";
                             toolTip1.SetToolTip((Control)ImageArea[5], "Kinzer Arbor");
                         }
@@ -287,7 +287,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[5,import_type_index]);
+                        ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[5,import_type_index]);
                         image_path[6] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[5], ImportTypeTooltip[5,import_type_index].ToString());
                     }
@@ -336,7 +336,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\birdbaths\birdbath1.gif");
+                            ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath1.gif");
                             image_path[1] = @"/birdbaths/birdbath1.gif";
                             toolTip1.SetToolTip((Control)ImageArea[0], "Pixie Birdbath");
                         }
@@ -347,7 +347,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[0,import_type_index]);
+                        ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[0,import_type_index]);
                         image_path[1] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[0], ImportTypeTooltip[0,import_type_index].ToString());
                     }
@@ -357,7 +357,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\birdbaths\birdbath2.gif");
+                            ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath2.gif");
                             image_path[2] = @"/birdbaths/birdbath2.gif";
                             toolTip1.SetToolTip((Control)ImageArea[1], "Hummingbird Birdbath");
                         }
@@ -368,7 +368,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[1,import_type_index]);
+                        ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[1,import_type_index]);
                         image_path[2] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[1], ImportTypeTooltip[1,import_type_index].ToString());
                     }
@@ -378,7 +378,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\birdbaths\birdbath3.gif");
+                            ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath3.gif");
                             image_path[3] = @"/birdbaths/birdbath3.gif";
                             toolTip1.SetToolTip((Control)ImageArea[2], "Frog Bird Feeder");
                         }
@@ -389,7 +389,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[2,import_type_index]);
+                        ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[2,import_type_index]);
                         image_path[3] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[2], ImportTypeTooltip[2,import_type_index].ToString());
                     }
@@ -399,7 +399,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\birdbaths\birdbath4.gif");
+                            ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath4.gif");
                             image_path[4] = @"/birdbaths/birdbath4.gif";
                             toolTip1.SetToolTip((Control)ImageArea[3], "Angel Birdbath");
                         }
@@ -410,7 +410,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[3,import_type_index]);
+                        ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[3,import_type_index]);
                         image_path[4] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[3], ImportTypeTooltip[3,import_type_index].ToString());
                     }
@@ -420,7 +420,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\birdbaths\birdbath5.gif");
+                            ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath5.gif");
                             image_path[5] = @"/birdbaths/birdbath5.gif";
                             toolTip1.SetToolTip((Control)ImageArea[4], "Double Tray Birdbath");
                         }
@@ -431,7 +431,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[4,import_type_index]);
+                        ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[4,import_type_index]);
                         image_path[5] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[4], ImportTypeTooltip[4,import_type_index].ToString());
                     }
@@ -441,7 +441,7 @@ namespace BraleVio
                     {
                         if(System.Configuration.ConfigurationSettings.AppSettings["lvmode"] == "on")
                         {
-                            ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\birdbaths\birdbath6.gif");
+                            ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath6.gif");
                             image_path[6] = @"/birdbaths/birdbath6.gif";
                             toolTip1.SetToolTip((Control)ImageArea[5], "Birdbath #6");
                         }
@@ -452,7 +452,7 @@ namespace BraleVio
                     }
                     else
                     {
-                        ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"\image\" + ImportTypeImageDir[import_type_index] + @"\" + ImportTypeFilename[5,import_type_index]);
+                        ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[5,import_type_index]);
                         image_path[6] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5,import_type_index].ToString();
                         toolTip1.SetToolTip((Control)ImageArea[5], ImportTypeTooltip[5,import_type_index].ToString());
                     }

@@ -157,7 +157,7 @@ namespace BraleVio {
 		public DialogResult result1;
 		private OpenFileDialog openFileDlg = new OpenFileDialog();
 
-		public string paths = cAppInfo.RootPath + "\\Gallery\\";
+		public string paths = cAppInfo.RootPath + "/Gallery/";
 		public string path1 = cAppInfo.RootPath;
 		public string path2 = cAppInfo.RootPath;
 		private ArrayList al = new ArrayList();

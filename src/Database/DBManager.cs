@@ -45,7 +45,7 @@ namespace BraleVio.Database
         {
             try
             {
-                string strCon =  "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + cAppInfo.RootPath + "\\lv2005.lvd";
+                string strCon =  "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + cAppInfo.RootPath + "/lv2005.lvd";
                 OleDbConnection oConnection = new OleDbConnection(strCon);
 
                 if (bOpen) oConnection.Open();
