@@ -92,13 +92,23 @@ namespace BraleVio.Tests
 
 		public static void Run(Action action)
 		{
+			if (!pump.InvokeRequired)
+			{
+				action();
+				return;
+			}
 			Exception error = null;
-			pump.Invoke((MethodInvoker)delegate
+			// Invoked from a thread of its own, so that a dialog left open fails the test
+			// instead of stopping the run.
+			Thread caller = new Thread(() => pump.Invoke((MethodInvoker)delegate
 			{
 				try { action(); }
 				catch (TargetInvocationException e) { error = e.InnerException; }
 				catch (Exception e) { error = e; }
-			});
+			}));
+			caller.Start();
+			if (!caller.Join(60000))
+				throw new TimeoutException("the program did not return: a dialog is still open");
 			if (error != null)
 				throw new AggregateException(error);
 		}
@@ -266,6 +276,29 @@ namespace BraleVio.Tests
 		public string SlotTip(int i)
 		{
 			return Get(() => ((ToolTip)this["toolTip1"]).GetToolTip(Slot(i)));
+		}
+
+		/// <summary>A drop of data at a point of the main window, as Form1_DragDrop receives it.</summary>
+		public void Drop(object data, int x, int y)
+		{
+			Run(() =>
+			{
+				System.Drawing.Point p = Main.PointToScreen(new System.Drawing.Point(x, y));
+				DragEventArgs e = new DragEventArgs(new DataObject(data), 0, p.X, p.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+				typeof(fMain).GetMethod("Form1_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main, new object[] { Main, e });
+			});
+		}
+
+		public List<Primitive> Items()
+		{
+			return Get(() => ((PrimitiveCollection)this["_primitives"]).Cast<Primitive>().ToList());
+		}
+
+		public void Menu(string item)
+		{
+			Run(() => ((ToolStripMenuItem)this[item]).PerformClick());
+			// A menu item may finish its click from the message queue.
+			Run(Application.DoEvents);
 		}
 
 		public ComboBox Combo(string name)
