@@ -61,6 +61,8 @@ namespace BraleVio.Tests
 				Start();
 			Root = Path.Combine(Path.GetTempPath(), "bralevio-" + Guid.NewGuid().ToString("N"));
 			Copy(BuiltProgram(), Root);
+			// The program starts in its own folder, where its help file lies.
+			Directory.SetCurrentDirectory(Root);
 			lock (answers) { answers.Clear(); Messages.Clear(); Errors.Clear(); }
 			Run(() =>
 			{
@@ -108,7 +110,7 @@ namespace BraleVio.Tests
 			}));
 			caller.Start();
 			if (!caller.Join(60000))
-				throw new TimeoutException("the program did not return: a dialog is still open");
+				throw new TimeoutException("the program did not return: a dialog is still open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text + " visible=" + f.Visible + " answered=" + answered.Contains(f) + " at " + f.Location)) + " answers=" + answers.Count + "; " + string.Join("; ", Errors));
 			if (error != null)
 				throw new AggregateException(error);
 		}
@@ -140,9 +142,13 @@ namespace BraleVio.Tests
 			lock (answers)
 				answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().FullName.Contains("DialogForm"), f =>
 				{
-					ComboBox name = All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
-					name.Text = path;
-					All(f).OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("Open")).PerformClick();
+					// The dialog's own Save button can deadlock with the thread that reads the
+					// folder, so the choice is handed in as the button hands it in.
+					object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+					typeof(FileDialog).GetField("fileNames", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, new[] { path });
+					// Else the dialog's closing reads as its Cancel button.
+					typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, true);
+					f.DialogResult = DialogResult.OK;
 				}));
 		}
 
@@ -173,10 +179,14 @@ namespace BraleVio.Tests
 			object dnd = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Dnd", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 			if (dnd != null)
 				dnd.GetType().GetField("tracking", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dnd, false);
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+			List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+			// A dialog that is shown again (the file dialogs are) is answered again.
+			answered.RemoveWhere(f => !f.Visible || !open.Contains(f));
+			foreach (Form f in open)
 			{
-				if (!f.Visible || f == pump || answered.Contains(f))
+				if (!f.Visible || !f.IsHandleCreated || f == pump || answered.Contains(f))
 					continue;
+
 				Action<Form> act = null;
 				lock (answers)
 				{
@@ -198,7 +208,7 @@ namespace BraleVio.Tests
 				{
 					// Posted, so that a dialog that the answer opens is answered by a later tick.
 					answered.Add(f);
-					f.BeginInvoke(act, f);
+					pump.BeginInvoke(act, f);
 				}
 			}
 		}
@@ -210,7 +220,7 @@ namespace BraleVio.Tests
 			while (!Get(condition))
 			{
 				if (DateTime.Now > end)
-					throw new TimeoutException("condition not met");
+					throw new TimeoutException("condition not met; messages: " + string.Join(" | ", Messages) + "; errors: " + string.Join("; ", Errors));
 				Thread.Sleep(50);
 			}
 		}
@@ -334,6 +344,7 @@ namespace BraleVio.Tests
 					if (f != pump)
 						f.Dispose();
 			});
+			Directory.SetCurrentDirectory(Path.GetTempPath());
 			Directory.Delete(Root, true);
 		}
 	}

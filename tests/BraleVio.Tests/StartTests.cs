@@ -22,5 +22,22 @@ namespace BraleVio.Tests
 				Assert.Equal("/walkway_patio/", ((string[])app["ImportTypeImageSubDir"])[13]);
 			}
 		}
+
+		[Fact]
+		public void TheDemoNoticeAlternatesAndBuyNowOpensTheShop()
+		{
+			using (App app = new App())
+			{
+				Assert.Equal(180000, App.Get(() => ((Timer)app["timerDemo"]).Interval));
+				app.Call("timerDemo_Tick", null, System.EventArgs.Empty);
+				app.Call("timerDemo_Tick", null, System.EventArgs.Empty);
+				Assert.StartsWith("This is a trail version, \nin our Full version our award winning", App.Messages[0]);
+				Assert.StartsWith("This is a trial version, \nin our Full version we offer you the ability to import", App.Messages[1]);
+				Assert.True(App.Get(() => ((Timer)app["timerDemo"]).Enabled));
+
+				app.Call("picBuyNow_Click", null, System.EventArgs.Empty);
+				App.WaitFor(() => File.Exists(App.Opened) && File.ReadAllLines(App.Opened).Contains("http://www.plantcatalog.example/buynow"));
+			}
+		}
 	}
 }
