@@ -42,7 +42,10 @@ namespace BraleVio
 		{
 			lblName.Text = report ?? filename;
 			Text = "Landscape Design - " + lblName.Text;
-			picDesign.Image = Image.FromFile(cAppInfo.RootPath + "/Gallery/" + filename + ".jpg");
+			// A 32bpp copy: libgdiplus draws a 24bpp JPEG of the design's width unscaled as nothing,
+			// and the file stays free for the Gallery's Delete.
+			using (Image saved = Image.FromFile(cAppInfo.RootPath + "/Gallery/" + filename + ".jpg"))
+				picDesign.Image = new Bitmap(saved);
 			printDocument1.DocumentName = lblName.Text;
 			printDocument1.Print();
 			result = true;

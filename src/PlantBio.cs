@@ -24,14 +24,14 @@ namespace BraleVio
 			picPlant.Size = new Size(150, 180);
 			picPlant.SizeMode = PictureBoxSizeMode.Zoom;
 			lblDetails.Location = new Point(175, 12);
-			lblDetails.Size = new Size(300, 180);
+			lblDetails.Size = new Size(300, 230);
 			Button btnClose = new Button();
 			btnClose.Text = "Close";
-			btnClose.Location = new Point(400, 200);
+			btnClose.Location = new Point(400, 250);
 			btnClose.Click += delegate { Close(); };
 			Controls.AddRange(new Control[] { picPlant, lblDetails, btnClose });
 			CancelButton = btnClose;
-			ClientSize = new Size(487, 235);
+			ClientSize = new Size(487, 285);
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;

@@ -26,9 +26,11 @@ namespace BraleVio
 			Load += delegate
 			{
 				Text = FriendlyName + " - BraleVio";
-				picDesign.Image = Image.FromFile(cAppInfo.RootPath + "/Gallery/" + FriendlyName + ".jpg");
+				// A copy, so that the file is free for the Gallery's Delete; libgdiplus also draws
+				// a 24bpp JPEG of the design's width unscaled as nothing, and the copy is 32bpp.
+				using (Image saved = Image.FromFile(cAppInfo.RootPath + "/Gallery/" + FriendlyName + ".jpg"))
+					picDesign.Image = new Bitmap(saved);
 			};
-			// Releases the file, so that the Gallery can delete it.
 			FormClosed += delegate { picDesign.Image.Dispose(); };
 		}
 	}

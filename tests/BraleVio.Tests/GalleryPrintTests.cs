@@ -161,7 +161,7 @@ namespace BraleVio.Tests
 				App.WaitFor(() => File.Exists(App.Opened) && File.ReadAllLines(App.Opened).Length >= 2);
 				Assert.Equal(new[] { "BraleVio_Help.html", "http://www.plantcatalog.example/gardentips" }, File.ReadAllLines(App.Opened).Skip(File.ReadAllLines(App.Opened).Length - 2));
 				Assert.Contains("BraleVio", about);
-				Assert.Contains("Version 1.0.0", about);
+				Assert.Contains("Version 1.0.0\n", about);
 				Assert.Equal("Select Help Option", App.Get(() => app.Combo("cmbHelp").Text));
 			}
 		}
