@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using BraleVio.Classes;
 
 namespace BraleVio
 {
@@ -42,10 +41,7 @@ namespace BraleVio
 		{
 			lblName.Text = report ?? filename;
 			Text = "Landscape Design - " + lblName.Text;
-			// A 32bpp copy: libgdiplus draws a 24bpp JPEG of the design's width unscaled as nothing,
-			// and the file stays free for the Gallery's Delete.
-			using (Image saved = Image.FromFile(cAppInfo.RootPath + "/Gallery/" + filename + ".jpg"))
-				picDesign.Image = new Bitmap(saved);
+			picDesign.Image = ViewDesign.SavedDesign(filename);
 			printDocument1.DocumentName = lblName.Text;
 			printDocument1.Print();
 			result = true;

@@ -26,12 +26,20 @@ namespace BraleVio
 			Load += delegate
 			{
 				Text = FriendlyName + " - BraleVio";
-				// A copy, so that the file is free for the Gallery's Delete; libgdiplus also draws
-				// a 24bpp JPEG of the design's width unscaled as nothing, and the copy is 32bpp.
-				using (Image saved = Image.FromFile(cAppInfo.RootPath + "/Gallery/" + FriendlyName + ".jpg"))
-					picDesign.Image = new Bitmap(saved);
+				picDesign.Image = SavedDesign(FriendlyName);
 			};
 			FormClosed += delegate { picDesign.Image.Dispose(); };
+		}
+
+		/// <summary>
+		/// Gallery/&lt;name&gt;.jpg as a copy, so that the file is free for the Gallery's Delete;
+		/// libgdiplus also draws a 24bpp JPEG of the design's width unscaled as nothing, and the
+		/// copy is 32bpp.
+		/// </summary>
+		internal static Image SavedDesign(string name)
+		{
+			using (Image saved = Image.FromFile(cAppInfo.RootPath + "/Gallery/" + name + ".jpg"))
+				return new Bitmap(saved);
 		}
 	}
 }
