@@ -715,6 +715,7 @@ namespace BraleVio
 					PlantBio l = new PlantBio();
 					l.toplantbio = image_path[x1];
 					l.ShowDialog();
+					l.Dispose();
 				}
 			}
 			else

@@ -30,14 +30,15 @@ namespace BraleVio
 
         /// <summary>
         /// The file is read again on every draw into a fixed rectangle, and Location and Size are
-        /// ignored.
+        /// ignored. The image is released after the draw, so the file is not held.
         /// </summary>
         public override void Draw(Graphics g)
         {
-            Image img = Image.FromFile(base.FilePath);
-            Rectangle r = new Rectangle(new Point(21,117), new Size(752,540));
-            g.DrawImage(img, r);
-           
+            using (Image img = Image.FromFile(base.FilePath))
+            {
+                Rectangle r = new Rectangle(new Point(21,117), new Size(752,540));
+                g.DrawImage(img, r);
+            }
         }
    }
 
@@ -49,12 +50,15 @@ namespace BraleVio
 
         public override void Draw(Graphics g)
         {
-            // A missing file or an unusable point array skips the fill without an error.
+            // A missing file or an unusable point array skips the fill without an error. The
+            // texture and its brush are released after each fill.
             try
             {
-                Image img = Image.FromFile(base.FilePath);
-                TextureBrush tbrush = new TextureBrush(img);
-                g.FillClosedCurve(tbrush, setpoint);
+                using (Image img = Image.FromFile(base.FilePath))
+                using (TextureBrush tbrush = new TextureBrush(img))
+                {
+                    g.FillClosedCurve(tbrush, setpoint);
+                }
             }
             catch
             {

@@ -43,6 +43,11 @@ namespace BraleVio
             {
                 this.components.Dispose();
             }
+            // The preview's image is released with the dialog.
+            if (disposing && picLoadImage.Image != null)
+            {
+                picLoadImage.Image.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -191,7 +196,10 @@ namespace BraleVio
 
                 strFileName = Path.GetFileName(strFilePath);
 
-                // Image.FromFile keeps the file open for as long as this image lives.
+                // Image.FromFile keeps the file open for as long as this image lives, so the
+                // previous preview is released before the next one is shown.
+                if (picLoadImage.Image != null)
+                    picLoadImage.Image.Dispose();
                 picLoadImage.Image = Image.FromFile(strFilePath);
                 picLoadImage.Visible = true;
                 strFileName = Path.GetFileName(strFilePath);

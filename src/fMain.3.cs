@@ -170,6 +170,7 @@ namespace BraleVio
 							// plant in that slot.
 							plantbio.toplantbio = image_path[x1];
 							plantbio.ShowDialog();
+							plantbio.Dispose();
 						}
 						else
 						{
@@ -341,6 +342,7 @@ namespace BraleVio
 				// rectangle, so drawing can run outside the Paint event.
 				PaintEventArgs e = new PaintEventArgs(graphics, new Rectangle(150, 100, 200, 200));
 				DrawRectangleFloat(e);
+				graphics.Dispose();
 			}
 		}
 
@@ -352,6 +354,7 @@ namespace BraleVio
 				Graphics graphics = this.CreateGraphics();
 				PaintEventArgs e = new PaintEventArgs(graphics, new Rectangle(150, 100, 200, 200));
 				FillSelectedArea(e);
+				graphics.Dispose();
 			}
 			catch { }
 		}
@@ -418,10 +421,11 @@ namespace BraleVio
 			if (home_image_loaded == true)
 			{
 				// The custom drag cursor is shown only once a home image is loaded. It is loaded
-				// from DRAGMOVE.cur in the folder held by path.
+				// once from DRAGMOVE.cur in the folder held by path and then kept.
 				string t = path + "\\DRAGMOVE.cur";
-				Cursor c = new Cursor(t);
-				this.Cursor = c;
+				if (dragMoveCursor == null)
+					dragMoveCursor = new Cursor(t);
+				this.Cursor = dragMoveCursor;
 			}
 		}
 

@@ -311,8 +311,10 @@ namespace BraleVio
 				}
 				
 			}
-			catch(Exception)
+			catch(Exception err)
 			{
+				// A printing failure is told, not passed over.
+				MessageBox.Show(this, err.Message, "Print Design", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -493,27 +495,28 @@ namespace BraleVio
 				// limits.
 				mousex=_temp.Size.Width;
 				mousey=_temp.Size.Height;
-				// The move is applied first, then clamped to X from 21 to 772 minus width and Y
-				// from 117 to 655 minus height. Touching any edge ends the drag.
+				// The move is applied first, then the moved location is clamped to X from 21 to 772
+				// minus width and Y from 117 to 655 minus height, the other axis kept as moved.
+				// Touching any edge ends the drag.
 				_temp.Location = new Point(_temp.Location.X + (_curPos.X - _lastPos.X), _temp.Location.Y + (_curPos.Y - _lastPos.Y));
-				if (_temp.Location.X+( _curPos.X - _lastPos.X)<21)
+				if (_temp.Location.X<21)
 				{
-					_temp.Location=new Point(21,_temp.Location.Y+(_curPos.Y - _lastPos.Y));
+					_temp.Location=new Point(21,_temp.Location.Y);
 					_dragging=false;
 				}
-				if(_temp.Location.X+( _curPos.X - _lastPos.X)>772-mousex)
+				if(_temp.Location.X>772-mousex)
 				{
-					_temp.Location=new Point(772-mousex,_temp.Location.Y+(_curPos.Y - _lastPos.Y));
+					_temp.Location=new Point(772-mousex,_temp.Location.Y);
 					_dragging=false;
 				}
-				if(_temp.Location.Y+(_curPos.Y - _lastPos.Y)<117)
+				if(_temp.Location.Y<117)
 				{
-					_temp.Location=new Point((_temp.Location.X+(_curPos.X - _lastPos.X)),117);
+					_temp.Location=new Point(_temp.Location.X,117);
 					_dragging=false;
 				}
-				if(_temp.Location.Y+(_curPos.Y - _lastPos.Y)>655-mousey)
+				if(_temp.Location.Y>655-mousey)
 				{
-					_temp.Location=new Point((_temp.Location.X+(_curPos.X - _lastPos.X)),655-mousey);
+					_temp.Location=new Point(_temp.Location.X,655-mousey);
 					_dragging=false;
 				}
 				Invalidate();
@@ -673,6 +676,7 @@ namespace BraleVio
 					PlantBio frm=new PlantBio();
 					frm.toplantbio=image_path[x1];
 					frm.ShowDialog();
+					frm.Dispose();
 				}
 			}
 			else
@@ -745,17 +749,12 @@ namespace BraleVio
 						{
 							try
 							{
-								File.Delete( t+strFileName);
-								File.Copy(strFilePath, t+strFileName);
+								// Copied over the old file, so a failed copy leaves it in place.
+								File.Copy(strFilePath, t+strFileName, true);
 							}
-							catch (System.Exception e)
+							catch (System.Exception)
 							{
-								// An IOException during replace is passed over without a message.
-								// Other errors show one.
-								if(!(e is System.IO.IOException))
-								{
-									MessageBox.Show("Error Copying file","Landcape Visions",MessageBoxButtons.OK,MessageBoxIcon.Error);
-								}
+								MessageBox.Show("Error Copying file","Landcape Visions",MessageBoxButtons.OK,MessageBoxIcon.Error);
 							}
 						}
 					}
@@ -802,6 +801,7 @@ namespace BraleVio
 						break;
 				}
 			}
+			f.Dispose();
 		}	
 
 		public void Procedure_ImageScrollArea()
@@ -896,7 +896,7 @@ namespace BraleVio
 			}
 			else if(image_path[x1][0].ToString()=="C")
 			{
-				width2 = 57;    // 19*30/10
+				width2 = 76;    // 19*40/10
 				height2 =40;    //10*40/10 
 			}
 			else if(image_path[x1][0].ToString()=="D")
@@ -1065,6 +1065,9 @@ namespace BraleVio
 				// The file name is the design name, the same one the print path checks for with
 				// the ".jpg" added.
 				im.Save(paths+photosnap +".jpg",System.Drawing.Imaging.ImageFormat.Jpeg);
+				im.Dispose();
+				g1.Dispose();
+				g.Dispose();
 	
 				MessageBox.Show(this,"'"+photosnap.ToString()+"'" +" saved to Gallery.","BraleVio",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 				counter=0;

@@ -37,6 +37,8 @@ namespace BraleVio
 
                 Graphics g1 = this.CreateGraphics();
 
+                // The previous capture is released before the next one takes its place.
+                if (MyImage != null) MyImage.Dispose();
                 MyImage = new Bitmap(752, 539, g1);
                 Graphics g2 = Graphics.FromImage(MyImage);
                 IntPtr dc1 = g1.GetHdc();
@@ -48,6 +50,8 @@ namespace BraleVio
                 // calls fail while an HDC is held.
                 g1.ReleaseHdc(dc1);
                 g2.ReleaseHdc(dc2);
+                g1.Dispose();
+                g2.Dispose();
 
                 saveFileDialog1.InitialDirectory = @"C:\";
                 saveFileDialog1.Filter = "Jpeg Image|*.jpg";
@@ -75,10 +79,10 @@ namespace BraleVio
                     }
                     st = (this.conct.Substring(1)).ToString();
                     // Exact, case-sensitive string match, so the Gallery folder is caught only
-                    // when the path is spelled the same way as RootPath.
+                    // when the path is spelled the same way as RootPath. The save is refused there
+                    // and the gallery's files are left as they are.
                     if (st == Path.Combine(cAppInfo.RootPath, "Gallery")) {
                         MessageBox.Show(this, " Design  exists. Please save in a different Folder.", "BraleVio", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                        System.IO.File.Delete(fname);
                     } else {
                         // FilterIndex is 1-based and only one filter is offered, so 1 means JPEG.
                         int j1 = saveFileDialog1.FilterIndex;
@@ -112,6 +116,7 @@ namespace BraleVio
             Graphics g1 = this.CreateGraphics();
 
             //Save Image to temp directory so we can use it to pick the pixels.
+            if (MyImage != null) MyImage.Dispose();
             MyImage = new Bitmap(752, 539, g1);
             Graphics g2 = Graphics.FromImage(MyImage);
             IntPtr dc1 = g1.GetHdc();
@@ -121,6 +126,8 @@ namespace BraleVio
             cUtilities.BitBlt(dc2, 0, 0, 752, 539, dc1, 21, 117, 0xCC0020);
             g1.ReleaseHdc(dc1);
             g2.ReleaseHdc(dc2);
+            g1.Dispose();
+            g2.Dispose();
 
             string self = cAppInfo.RootPath + "/Temp/Captured.jpg";
             //Save Whole Screen
@@ -391,10 +398,13 @@ namespace BraleVio
 
         private void gotoWebsiteToolStripMenuItem_Click(object sender, EventArgs e) {
             cImageMetadata obj = new cImageMetadata();
-            // The link opens only when the file's properties give a non-null Url.
+            // The link opens only when the file's properties give a web address (http or https);
+            // any other value, such as a program or a file, is not handed to the shell.
             obj.setdata(cUtilities.ShowAllProperties(_temp.FilePath));
-            if (obj.Url != null) {
-                System.Diagnostics.Process.Start(obj.Url);
+            Uri url;
+            if (obj.Url != null && Uri.TryCreate(obj.Url, UriKind.Absolute, out url)
+                && (url.Scheme == Uri.UriSchemeHttp || url.Scheme == Uri.UriSchemeHttps)) {
+                System.Diagnostics.Process.Start(url.AbsoluteUri);
             }
 
         }

@@ -70,6 +70,7 @@ namespace BraleVio {
 		public string strImageDirectory = "";
 		public bool boolmulch = true;
 		private System.Drawing.Image MyImage;
+		private Cursor dragMoveCursor;
 
 		public string fname;
 

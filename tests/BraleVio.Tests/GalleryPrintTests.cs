@@ -60,10 +60,14 @@ namespace BraleVio.Tests
 				App.WaitFor(() => App.Messages.Contains(" Snapshot 'yard' saved sucessfully."));
 				AssertPhoto(snapshot);
 
-				App.AnswerFile(Path.Combine(app.Root, "Gallery", "garden.jpg"));
+				// A design of that name in the gallery is kept as it is.
+				string design = Path.Combine(app.Root, "Gallery", "garden.jpg");
+				File.WriteAllText(design, "saved design");
+				App.AnswerFile(design);
 				app.ClickAt(230, 60);
 				App.WaitFor(() => App.Messages.Contains(" Design  exists. Please save in a different Folder."));
-				Assert.Empty(Directory.GetFiles(Path.Combine(app.Root, "Gallery")));
+				Assert.Equal(new[] { design }, Directory.GetFiles(Path.Combine(app.Root, "Gallery")));
+				Assert.Equal("saved design", File.ReadAllText(design));
 			}
 		}
 
