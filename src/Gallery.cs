@@ -248,12 +248,10 @@ namespace BraleVio
 				FileInfo file=new FileInfo(file1);
 			
 				string name=file.Name;
-				string[] n;
 			
-				// Only the text before the first dot is listed, so "my.garden.jpg" appears as
-				// "my".
-				n=name.Split('.');
-				comboBox1.Items.Add(n[0]);
+				// The name without its extension is listed, so "my.garden.jpg" appears as
+				// "my.garden" and is found again under that name.
+				comboBox1.Items.Add(Path.GetFileNameWithoutExtension(name));
 			}
 		}
 
@@ -308,19 +306,20 @@ namespace BraleVio
 						// RootPath exactly.
 						if(s8==Path.Combine(cAppInfo.RootPath, "Gallery"))
 						{
+							// The save is refused there, and no file is touched.
 							MessageBox.Show(this," Design already exists. Please save in a different Folder." , "BraleVio" , MessageBoxButtons.OK , MessageBoxIcon.Warning);
-							System.IO.File.Delete(file1);
 						}
 						else
 						{
 							
-							MessageBox.Show(this," Snapshot '" + s7 + "' saved sucessfully." , "BraleVio" , MessageBoxButtons.OK , MessageBoxIcon.Warning);
 							if(file1 != saveFileDialog1.FileName)
 							{
 								int filterIndex = saveFileDialog1.FilterIndex;
 								if(filterIndex==1)
 								{
 									PicBox_gallery.Image.Save(saveFileDialog1.FileName);
+									// Told only once the file is written.
+									MessageBox.Show(this," Snapshot '" + s7 + "' saved sucessfully." , "BraleVio" , MessageBoxButtons.OK , MessageBoxIcon.Warning);
 								}
 							
 							}
@@ -329,8 +328,9 @@ namespace BraleVio
 				}
 				else{Procedure_staticMessage();}
 			}
-			catch
+			catch(System.Exception err)
 			{
+				MessageBox.Show(this, err.Message, "BraleVio", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -351,9 +351,9 @@ namespace BraleVio
 				}
 				else{Procedure_staticMessage();}
 			}
-			catch( System.Exception )
+			catch( System.Exception err )
 			{               
-			
+				MessageBox.Show(this, err.Message, "BraleVio", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -390,18 +390,19 @@ namespace BraleVio
 					mgr.Da =new System.Data.OleDb.OleDbDataAdapter(query1, mgr.Con);
 					mgr.Da.SelectCommand.Parameters.AddWithValue("?", s.ToString());
 					mgr.Da.Fill(mgr.Ds, "Design");
-					// Only the first matching row is used. If no ShoppingReport row matches,
-					// Rows[0] throws, and the catch skips the rest, including removing the list
-					// entry.
-					int I=Convert.ToInt32(mgr.Ds.Tables["Design"].Rows[0].ItemArray[0]);
 
-					
-					// Detail rows go first, while the parent row that supplied Design_No still
-					// exists. If names repeat, only the first design's details are removed here,
-					// but every parent row with that name is removed below.
-					string strquery2="Delete From ShoppingReport_Detail Where Design_No="+I;
-					mgr.Da.DeleteCommand = new System.Data.OleDb.OleDbCommand(strquery2, mgr.Con);
-					mgr.Da.DeleteCommand.ExecuteNonQuery();
+					// Detail rows go first, while the parent rows that supply Design_No still
+					// exist: those of every parent row with that name, as every such parent row is
+					// removed below. A design without report rows has none, and the list entry is
+					// still removed.
+					string strquery2;
+					foreach(System.Data.DataRow row in mgr.Ds.Tables["Design"].Rows)
+					{
+						int I=Convert.ToInt32(row.ItemArray[0]);
+						strquery2="Delete From ShoppingReport_Detail Where Design_No="+I;
+						mgr.Da.DeleteCommand = new System.Data.OleDb.OleDbCommand(strquery2, mgr.Con);
+						mgr.Da.DeleteCommand.ExecuteNonQuery();
+					}
 					
 					strquery2=null;
 					strquery2="Delete From ShoppingReport Where Design_Name=?";
@@ -501,7 +502,8 @@ namespace BraleVio
 		{
 		
 			// The placeholder, empty text and the "No design in gallery" entry have no file behind
-			// them.
+			// them. The picture shown before is released once another takes its place.
+			Image previous=PicBox_gallery.Image;
 			if((comboBox1.Text!="Select design from Gallery" && comboBox1.Text!="")&& comboBox1.Text!="No design in gallery")
 			{
 				PicBox_gallery.Visible=(true);
@@ -516,6 +518,8 @@ namespace BraleVio
 				PicBox_gallery.Visible=(false);
 				txtDesign_name.Text="";
 			}
+			if(previous!=null)
+				previous.Dispose();
 
 		}
 

@@ -65,13 +65,15 @@ namespace BraleVio
             RectangleF destRect = new Rectangle(0, 0, paperWidth, usefulHeight);
             ev.Graphics.DrawImage(imgCurrent, destRect, srcRect, GraphicsUnit.Pixel);
             iPrintCounter++;
-            // iPrintCounter is the index of the next page to emit.
+            // iPrintCounter is the index of the next page to emit. After the last page it goes
+            // back to the first, so the document prints again (a preview, then the print).
             if (iPrintCounter < alPrintImages.Count)
             {
                 ev.HasMorePages = true;
                 return;
             }
             ev.HasMorePages = false;
+            iPrintCounter = 0;
         }
         #endregion
         #region "Create Template Image"
@@ -143,6 +145,7 @@ namespace BraleVio
             grfx.DrawImage(imgLeftBorder, pLeftBorder);
             grfx.DrawImage(imgRightBorder, pRightBorder);
             grfx.DrawImage(imgBottomBorder, pBottomBorder);
+            grfx.Dispose();
 
             // The template already holds the drawn pixels, so the source GIFs can be released.
             imgHeader.Dispose();
@@ -235,6 +238,7 @@ namespace BraleVio
                         Image imgPlantImage = Image.FromFile(cAppInfo.RootPath + "/image/" + dbmanager.Ds.Tables["Sr_Detail"].Rows[iRowCount].ItemArray[0]);
                         Rectangle rctImage = new Rectangle(iImage1_X, iImage2_X, iImage_Width, iImage_Height);
                         grfx.DrawImage(imgPlantImage, rctImage);
+                        imgPlantImage.Dispose();
 
                         //Step 1 : take the light value
                         string light = dbmanager.Ds.Tables["Sr_Detail"].Rows[iRowCount].ItemArray[6].ToString();
@@ -251,6 +255,7 @@ namespace BraleVio
                                     Image imgTempImage3 = Image.FromFile(cAppInfo.RootPath + "/image/" + split[iLight]);
                                     Rectangle rctTemplateImage3 = new Rectangle(iImage3_X, iTemp3_X, iTemp_Width, iTemp_Height);
                                     grfx.DrawImage(imgTempImage3, rctTemplateImage3);
+                                    imgTempImage3.Dispose();
                                 }
                                 if (iLight == 1)
                                 {
@@ -258,12 +263,14 @@ namespace BraleVio
                                     Image imgTempImage4 = Image.FromFile(cAppInfo.RootPath + "/image/" + split[iLight]);
                                     Rectangle rctTemplateImage4 = new Rectangle(iImage4_X, iTemp4_X, iTemp_Width, iTemp_Height);
                                     grfx.DrawImage(imgTempImage4, rctTemplateImage4);
+                                    imgTempImage4.Dispose();
                                 }
                                 if (iLight == 2)
                                 {
                                     Image imgTempImage5 = Image.FromFile(cAppInfo.RootPath + "/image/" + split[iLight]);
                                     Rectangle rctTemplateImage5 = new Rectangle(iImage5_X, iTemp5_X, iTemp_Width, iTemp_Height);
                                     grfx.DrawImage(imgTempImage5, rctTemplateImage5);
+                                    imgTempImage5.Dispose();
 
                                 }
                             }
@@ -369,12 +376,15 @@ namespace BraleVio
                         iRowCount++;
                     }
                     alPrintImages.Add(imgTemp);
+                    grfx.Dispose();
                     // Positions return to the first row for the next page.
                     fCommonName_Y = 188; fPlantName_Y = 188; fPlantType_Y = 210; fColor_Y = 210; fLightType_Y = 210; fFloweringTime_Y = 210; fMaxHeight_Y = 210;
                     iImage2_X = 100;
                     iTemp3_X = 185; iTemp4_X = 185; iTemp5_X = 185;
                 }//End for each page
                 //Release All Resources
+                fontArial.Dispose();
+                solidBrushGreen.Dispose();
                 dbmanager.Ds.Dispose();
                 dbmanager.Da.Dispose();
                 dbmanager.Con.Close();
@@ -383,6 +393,7 @@ namespace BraleVio
             else
             {
                 // No pages are added in this case.
+                dbmanager.Con.Close();
                 res = MessageBox.Show("No items in the shopping list.", "Print Design", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }

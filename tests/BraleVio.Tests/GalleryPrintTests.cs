@@ -91,28 +91,45 @@ namespace BraleVio.Tests
 		[Fact]
 		public void GalleryListsViewsSavesAsAndDeletesADesignWithItsReportRows()
 		{
-			using (App app = SavedDesign("patio"))
+			using (App app = SavedDesign("back.patio"))
 			{
 				string copy = Path.Combine(app.Root, "copy.jpg");
-				string[] listed = null;
+				// A picture put into the Gallery folder by hand has no report rows.
+				File.Copy(Path.Combine(app.Root, "Gallery", "back.patio.jpg"), Path.Combine(app.Root, "Gallery", "lawn.jpg"));
+				string image = Path.Combine(app.Root, "image", "back.patio.jpg");
+				File.WriteAllText(image, "not a design");
+				string[] listed = null, left = null;
 				Size viewed = Size.Empty;
 				App.Answer<ViewDesign>(v => { viewed = ((PictureBox)v.Controls[0]).Image.Size; v.Close(); });
 				App.AnswerFile(copy);
+				App.AnswerFile(Path.Combine(app.Root, "Gallery", "other.jpg"));
+				App.AnswerFile(image);
 				App.Answer<Gallery>(g =>
 				{
 					ComboBox designs = g.Controls.OfType<ComboBox>().Single();
 					listed = designs.Items.Cast<string>().ToArray();
-					designs.SelectedItem = "patio";
+					designs.SelectedItem = "back.patio";
 					Call(g, "lblview_Click");
 					Call(g, "lblsaveas_Click");
+					// Refused in the Gallery folder; not written over the image folder's file.
+					Call(g, "lblsaveas_Click");
+					Call(g, "lblsaveas_Click");
 					Call(g, "lblDelete_Click");
+					designs.SelectedItem = "lawn";
+					Call(g, "lblDelete_Click");
+					left = designs.Items.Cast<string>().ToArray();
 					Call(g, "lblGalleryclose_Click");
 				});
 				app.ClickAt(400, 60);
-				Assert.Equal(new[] { "Select design from Gallery", "patio" }, listed);
+				Assert.Equal(new[] { "Select design from Gallery", "back.patio", "lawn" }, listed.OrderBy(n => n, StringComparer.Ordinal));
 				Assert.Equal(new Size(752, 539), viewed);
 				AssertPhoto(copy);
-				Assert.False(File.Exists(Path.Combine(app.Root, "Gallery", "patio.jpg")));
+				Assert.Contains(" Design already exists. Please save in a different Folder.", App.Messages);
+				Assert.False(File.Exists(Path.Combine(app.Root, "Gallery", "other.jpg")));
+				Assert.Equal("not a design", File.ReadAllText(image));
+				Assert.DoesNotContain(" Snapshot 'back.patio' saved sucessfully.", App.Messages);
+				Assert.Equal(new[] { "No design in gallery" }, left);
+				Assert.Empty(Directory.GetFiles(Path.Combine(app.Root, "Gallery")));
 				Assert.Empty(app.Query("SELECT Design_No FROM ShoppingReport"));
 				Assert.Empty(app.Query("SELECT Design_No FROM ShoppingReport_Detail"));
 
