@@ -113,9 +113,14 @@ namespace BraleVio.Classes
               // later '=' stays in the value.
               s = s.Replace('<', ' ').Replace('>', ' ').Trim();
 
-              // Without '=' this is -1 and Substring throws; the catch then ends the whole call,
-              // keeping fields already set.
+              // Without '=' this is -1: the piece goes to OtherData like any other piece, and the
+              // pieces after it are still read.
               indx0 = s.IndexOf(tag);
+              if (indx0 < 0)
+              {
+                _OtherData.Add(cAttribute);
+                continue;
+              }
               tagname1 = s.Substring(0, indx0).Trim();
               tagvalue1 = s.Substring(indx0 + 1).Trim();
 

@@ -52,9 +52,9 @@ namespace BraleVio.Database
                 _Con= oConnection;
                 return true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-               throw e;       
+               throw;
             }
 
         }
