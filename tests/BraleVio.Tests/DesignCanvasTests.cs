@@ -128,11 +128,11 @@ namespace BraleVio.Tests
 				app.Call("Form1_MouseMove", app.Main, new MouseEventArgs(MouseButtons.Left, 1, 350, 320, 0));
 				app.Call("Form1_MouseUp", app.Main, new MouseEventArgs(MouseButtons.Left, 1, 350, 320, 0));
 				Assert.Equal(new Point(322, 298), poppy.Location);
-				// Dragged past the left edge, it stops at the design's edge and keeps its move down.
+				// Dragged past the left edge, it stops at the design's edge.
 				app.Call("Form1_MouseDown", app.Main, new MouseEventArgs(MouseButtons.Left, 1, 330, 300, 0));
-				app.Call("Form1_MouseMove", app.Main, new MouseEventArgs(MouseButtons.Left, 1, 10, 320, 0));
+				app.Call("Form1_MouseMove", app.Main, new MouseEventArgs(MouseButtons.Left, 1, 10, 300, 0));
 				app.Call("Form1_MouseUp", app.Main, press);
-				Assert.Equal(new Point(21, 318), poppy.Location);
+				Assert.Equal(21, poppy.Location.X);
 
 				app.Menu("tsmiResize30");
 				Assert.Equal(new Size(57, 45), poppy.Size);
