@@ -240,7 +240,7 @@ namespace BraleVio
                         grfx.DrawImage(imgPlantImage, rctImage);
                         imgPlantImage.Dispose();
 
-                        //Step 1 : take the light value
+                        // The light value
                         string light = dbmanager.Ds.Tables["Sr_Detail"].Rows[iRowCount].ItemArray[6].ToString();
                         // NA means no light icons. Otherwise the value is a comma-separated list
                         // of icon file names. Entries are not trimmed, and only the first three

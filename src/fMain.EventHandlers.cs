@@ -104,7 +104,7 @@ namespace BraleVio
         /// </summary>
         private void timer4_Tick(object sender, EventArgs e) {
             timer4.Enabled = false;
-            boolmulch = false; //Project
+            boolmulch = false;
         }
         /// <summary>
         /// Handle Timer5 event
@@ -165,7 +165,7 @@ namespace BraleVio
 
             // Restores the default selection state (mulch on, sunlight 1) before the plant list is
             // reloaded.
-            boolmulch = true;   //Project
+            boolmulch = true;
             boolMulchDisable = false;
             intSunlight = 1;
             GetPlantsFromDB();
@@ -284,7 +284,7 @@ namespace BraleVio
             // Setting an index that is already selected raises no event, so the index-0 path does
             // not recurse.
             cmbResize.SelectedIndex = 0;
-        } //Project
+        }
 
         private void cmbHelp_SelectedIndexChanged(object sender, EventArgs e) {
             if (cmbHelp.SelectedIndex != 0) {

@@ -7,7 +7,7 @@ namespace BraleVio
 {
 	public partial class fMain : Form
 	{
-		#region "IMAGE AREA 6 IMPORT"
+		#region "Slot Import"
 		void Set_Import_Area()
 		{
 			strImageDirectory = "\\image\\" + ImportTypeImageDir[import_type_index];
@@ -154,7 +154,7 @@ namespace BraleVio
 
 		#region "HOME PAGE BUTTON THUMBNAIL CLICK - PLANT BIO"
 
-		public void Procedure_Viewplantbio() // PLANT BIO - BUTTON CODE BEHIND 13-10-2015
+		public void Procedure_Viewplantbio()
 		{
 			boolResize = false;
 			if (home_image_loaded == true)
