@@ -687,9 +687,9 @@ namespace BraleVio
 				this.Cursor = System.Windows.Forms.Cursors.Default;
                 if (_temp2 != null)
 				{
-					// Procedure_PlantToThrash runs before the removal, while _temp2 is still in
+					// Procedure_PlantToTrash runs before the removal, while _temp2 is still in
 					// _primitives.
-					Procedure_PlantToThrash();
+					Procedure_PlantToTrash();
 					_primitives.Remove(_temp2);
 					// Repaints the form so the removed item no longer shows.
 					this.Invalidate();
@@ -737,7 +737,7 @@ namespace BraleVio
 		}
 		/// <summary>
 		/// Writes the shopping report. It marks repeated entries, inserts the design row, then
-		/// calls select1_table once for each entry that is not marked.
+		/// calls Select_PlantId once for each entry that is not marked.
 		/// </summary>
 		public void database_report()
 		{
@@ -757,14 +757,14 @@ namespace BraleVio
 			}
 			// The ShoppingReport row is inserted before the per-item loop runs.
 			Insert_MasterTable();
-			// z2 is a field, so its current value is visible to select1_table. The loop covers
+			// z2 is a field, so its current value is visible to Select_PlantId. The loop covers
 			// indexes 0 through intIndex inclusive.
 			z2 = 0;
 			while(z2 <= intIndex)
 			{
                 if(imagelist[z2] != "Deleted")            
 				{
-					select1_table();
+					Select_PlantId();
 				}
 				z2=z2+1;
 			} 

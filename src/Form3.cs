@@ -6,13 +6,13 @@ namespace BraleVio
 {
 	/// <summary>
 	/// Hardiness zone dialog. cmbHardiness holds the zone numbers; OK sets Flag1 to 1, and Cancel
-	/// or closing the window leaves Cancled set.
+	/// or closing the window leaves Cancelled set.
 	/// </summary>
 	public class Form3 : Form
 	{
 		public ComboBox cmbHardiness = new ComboBox();
 		public int Flag1 = 0;
-		public bool Cancled = true;
+		public bool Cancelled = true;
 		private Button btnOK = new Button();
 		private Button btnCancel = new Button();
 
@@ -30,7 +30,7 @@ namespace BraleVio
 			cmbHardiness.Size = new Size(80, 21);
 			btnOK.Text = "OK";
 			btnOK.Location = new Point(120, 80);
-			btnOK.Click += delegate { Flag1 = 1; Cancled = false; Close(); };
+			btnOK.Click += delegate { Flag1 = 1; Cancelled = false; Close(); };
 			btnCancel.Text = "Cancel";
 			btnCancel.Location = new Point(200, 80);
 			btnCancel.Click += delegate { Close(); };

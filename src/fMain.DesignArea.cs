@@ -11,7 +11,7 @@ namespace BraleVio
 		#region Start and Close
 		private void Form1_Load(object sender, EventArgs e)
 		{
-			frm.ShowDialog();
+			splashForm.ShowDialog();
 			// Indexed by import_type_index: the folder under image/ and the "/folder/" form that
 			// image_path uses.
 			string[] dirs = { "arbors", "birdbaths", "fountains", "gazebos", "grills", "hardscapes", "lawn_furniture",

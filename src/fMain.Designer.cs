@@ -33,11 +33,11 @@ namespace BraleVio
             openFileDialog2 = new OpenFileDialog();
             saveFileDialog1 = new SaveFileDialog();
             timerDemo = new Timer(components);
-            timer2 = new Timer(components);
-            timer3 = new Timer(components);
-            timer4 = new Timer(components);
-            timer5 = new Timer(components);
-            timer6 = new Timer(components);
+            timerSaveToGallery = new Timer(components);
+            timerSnapshot = new Timer(components);
+            timerMulchOff = new Timer(components);
+            timerReload = new Timer(components);
+            timerLoadPlants = new Timer(components);
             textBox1 = new TextBox();
             toolTip1 = new ToolTip(components);
             toolTip2 = new ToolTip(components);
@@ -72,7 +72,7 @@ namespace BraleVio
             tsmiFileClose = new ToolStripMenuItem();
             toolStripSeparator5 = new ToolStripSeparator();
             tsmiFlip = new ToolStripMenuItem();
-            toolStripMenuItem1 = new ToolStripMenuItem();
+            resizeToolStripMenuItem = new ToolStripMenuItem();
             tsmiResize10 = new ToolStripMenuItem();
             tsmiResize20 = new ToolStripMenuItem();
             tsmiResize30 = new ToolStripMenuItem();
@@ -94,7 +94,7 @@ namespace BraleVio
             toolStripSeparator3 = new ToolStripSeparator();
             InfoMenuToolStripMenuItem = new ToolStripMenuItem();
             toolStripSeparator4 = new ToolStripSeparator();
-            showMetaInfoTesTToolStripMenuItem = new ToolStripMenuItem();
+            metadataToolStripMenuItem = new ToolStripMenuItem();
             toolStripSeparator6 = new ToolStripSeparator();
             deleteToolStripMenuItem = new ToolStripMenuItem();
             picBuyNow = new PictureBox();
@@ -222,30 +222,30 @@ namespace BraleVio
             timerDemo.Interval = 180000;
             timerDemo.Tick += timerDemo_Tick;
             // 
-            // timer2
+            // timerSaveToGallery
             // 
-            timer2.Interval = 500;
-            timer2.Tick += timer2_Tick;
+            timerSaveToGallery.Interval = 500;
+            timerSaveToGallery.Tick += timerSaveToGallery_Tick;
             // 
-            // timer3
+            // timerSnapshot
             // 
-            timer3.Interval = 500;
-            timer3.Tick += timer3_Tick;
+            timerSnapshot.Interval = 500;
+            timerSnapshot.Tick += timerSnapshot_Tick;
             // 
-            // timer4
+            // timerMulchOff
             // 
-            timer4.Interval = 1000;
-            timer4.Tick += timer4_Tick;
+            timerMulchOff.Interval = 1000;
+            timerMulchOff.Tick += timerMulchOff_Tick;
             // 
-            // timer5
+            // timerReload
             // 
-            timer5.Interval = 300;
-            timer5.Tick += timer5_Tick;
+            timerReload.Interval = 300;
+            timerReload.Tick += timerReload_Tick;
             // 
-            // timer6
+            // timerLoadPlants
             // 
-            timer6.Interval = 700;
-            timer6.Tick += timer6_Tick;
+            timerLoadPlants.Interval = 700;
+            timerLoadPlants.Tick += timerLoadPlants_Tick;
             // 
             // textBox1
             // 
@@ -458,7 +458,7 @@ namespace BraleVio
                                              fileToolStripMenuItem,
                                              toolStripSeparator5,
                                              tsmiFlip,
-                                             toolStripMenuItem1,
+                                             resizeToolStripMenuItem,
                                              rotationToolStripMenuItem,
                                              toolStripSeparator2,
                                              gotoWebsiteToolStripMenuItem,
@@ -601,9 +601,9 @@ namespace BraleVio
             tsmiFlip.Size = new Size(139, 22);
             tsmiFlip.Text = "Flip";
             // 
-            // toolStripMenuItem1
+            // resizeToolStripMenuItem
             // 
-            toolStripMenuItem1.DropDownItems.AddRange(new ToolStripItem[]
+            resizeToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
                                                       {
                                                           tsmiResize10,
                                                           tsmiResize20,
@@ -616,9 +616,9 @@ namespace BraleVio
                                                           tsmiResize90,
                                                           tsmiResize100
                                                       });
-            toolStripMenuItem1.Name = "toolStripMenuItem1";
-            toolStripMenuItem1.Size = new Size(139, 22);
-            toolStripMenuItem1.Text = "Resize";
+            resizeToolStripMenuItem.Name = "resizeToolStripMenuItem";
+            resizeToolStripMenuItem.Size = new Size(139, 22);
+            resizeToolStripMenuItem.Text = "Resize";
             // 
             // tsmiResize10
             // 
@@ -745,7 +745,7 @@ namespace BraleVio
             InfoMenuToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
                                                              {
                                                                  toolStripSeparator4,
-                                                                 showMetaInfoTesTToolStripMenuItem
+                                                                 metadataToolStripMenuItem
                                                              });
             InfoMenuToolStripMenuItem.Name = "InfoMenuToolStripMenuItem";
             InfoMenuToolStripMenuItem.Size = new Size(139, 22);
@@ -756,12 +756,12 @@ namespace BraleVio
             toolStripSeparator4.Name = "toolStripSeparator4";
             toolStripSeparator4.Size = new Size(117, 6);
             // 
-            // showMetaInfoTesTToolStripMenuItem
+            // metadataToolStripMenuItem
             // 
-            showMetaInfoTesTToolStripMenuItem.Name = "showMetaInfoTesTToolStripMenuItem";
-            showMetaInfoTesTToolStripMenuItem.Size = new Size(120, 22);
-            showMetaInfoTesTToolStripMenuItem.Text = "Metadata";
-            showMetaInfoTesTToolStripMenuItem.Click += showMetaInfoTesTToolStripMenuItem_Click;
+            metadataToolStripMenuItem.Name = "metadataToolStripMenuItem";
+            metadataToolStripMenuItem.Size = new Size(120, 22);
+            metadataToolStripMenuItem.Text = "Metadata";
+            metadataToolStripMenuItem.Click += metadataToolStripMenuItem_Click;
             // 
             // toolStripSeparator6
             // 

@@ -27,12 +27,12 @@ namespace BraleVio
 
         #region event handlers
         /// <summary>
-        /// Hadle Timer3 event
+        /// Handle timerSnapshot event
         /// </summary>
-        private void timer3_Tick(object sender, EventArgs e) {
+        private void timerSnapshot_Tick(object sender, EventArgs e) {
             // Disabled first so the tick fires once per arming; a WinForms timer keeps ticking
             // inside the modal dialog's message loop and would otherwise re-enter.
-            timer3.Enabled = false;
+            timerSnapshot.Enabled = false;
             if (counter == 1) {
 
                 Graphics g1 = this.CreateGraphics();
@@ -100,17 +100,17 @@ namespace BraleVio
             }
         }
         /// <summary>
-        /// Handle Timer4 event
+        /// Handle timerMulchOff event
         /// </summary>
-        private void timer4_Tick(object sender, EventArgs e) {
-            timer4.Enabled = false;
+        private void timerMulchOff_Tick(object sender, EventArgs e) {
+            timerMulchOff.Enabled = false;
             boolmulch = false;
         }
         /// <summary>
-        /// Handle Timer5 event
+        /// Handle timerReload event
         /// </summary>
-        private void timer5_Tick(object sender, EventArgs e) {
-            timer5.Enabled = false;
+        private void timerReload_Tick(object sender, EventArgs e) {
+            timerReload.Enabled = false;
 
             // get a graphics session of the whole screen
             Graphics g1 = this.CreateGraphics();
@@ -155,13 +155,13 @@ namespace BraleVio
             this.Invalidate();
 
             //right post pixel pick
-            timer4.Enabled = true;
+            timerMulchOff.Enabled = true;
         }
         /// <summary>
-        /// Hadle timer6 event
+        /// Handle timerLoadPlants event
         /// </summary>
-        private void timer6_Tick(object sender, EventArgs e) {
-            timer6.Enabled = false;
+        private void timerLoadPlants_Tick(object sender, EventArgs e) {
+            timerLoadPlants.Enabled = false;
 
             // Restores the default selection state (mulch on, sunlight 1) before the plant list is
             // reloaded.
@@ -176,7 +176,7 @@ namespace BraleVio
             if (cmbPlantType.SelectedIndex != 0) 
             {
                 Combo_index = cmbPlantType.SelectedIndex;
-                timer6.Enabled = false;
+                timerLoadPlants.Enabled = false;
                 boolmulch = true;
                 boolMulchDisable = true;
                 intSunlight = 0;
@@ -245,7 +245,7 @@ namespace BraleVio
             db_plants = false;
             if (cmbOutdoorLiving.SelectedIndex != 0) {
                 Combo_index = cmbOutdoorLiving.SelectedIndex;
-                timer6.Enabled = false;
+                timerLoadPlants.Enabled = false;
                 boolmulch = true;
                 boolMulchDisable = true;
                 intSunlight = 1;
@@ -384,7 +384,7 @@ namespace BraleVio
             }
         }
 
-        private void showMetaInfoTesTToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void metadataToolStripMenuItem_Click(object sender, EventArgs e) {
             System.Collections.ArrayList arr = cUtilities.ShowAllProperties(_temp.FilePath);
             if (arr != null) {
                 System.Text.StringBuilder b = new System.Text.StringBuilder();
@@ -412,7 +412,7 @@ namespace BraleVio
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e) {
             if (_temp2 != null) {
 
-                Procedure_PlantToThrash();
+                Procedure_PlantToTrash();
                 _primitives.Remove(_temp1);
                 this.Invalidate();
             }
@@ -503,7 +503,7 @@ namespace BraleVio
             // not cancelled.
             fHardiness.cmbHardiness.Text = hardzone.ToString();
             fHardiness.ShowDialog();
-            if (!fHardiness.Cancled) {
+            if (!fHardiness.Cancelled) {
                 flag = fHardiness.Flag1;
                 // A non-numeric entry makes Convert.ToInt32 throw a FormatException.
                 hardzone = Convert.ToInt32(fHardiness.cmbHardiness.Text.ToString());

@@ -17,10 +17,11 @@ namespace BraleVio
 
 		/// <summary>
 		/// This starts a chain in which each step opens and closes its own connection before
-		/// calling the next: select1, then select2 through select6, then insert1. If thlib has no
-		/// row, the chain goes straight to insert1 with reset plant info.
+		/// calling the next: Select_PlantId, then Select_Colours, Select_Names, Select_LightTypes,
+		/// Select_FloweringMonths and Select_PlantType, then Insert_DetailTable. If thlib has no row,
+		/// the chain goes straight to Insert_DetailTable with reset plant info.
 		/// </summary>
-		public void select1_table()
+		public void Select_PlantId()
 		{
 			DBManager cDB =new DBManager();
 			cDB.Connect(true);
@@ -39,7 +40,7 @@ namespace BraleVio
 				cDB.Dc.Dispose();
 				cDB.Con.Close();
 				cDB.Con.Dispose();
-				insert1();
+				Insert_DetailTable();
 			}
 			else
 			{
@@ -47,11 +48,11 @@ namespace BraleVio
 				cDB.Dc.Dispose();
 				cDB.Con.Close();
 				cDB.Con.Dispose();
-				select2_table();
+				Select_Colours();
 			}
 		}
 	
-		public void select2_table()
+		public void Select_Colours()
 		{
 			DBManager cDB=new DBManager();
 			cDB.Connect(true);
@@ -75,11 +76,11 @@ namespace BraleVio
 			cDB.Dc.Dispose();
 			cDB.Con.Close();
 			cDB.Con.Dispose();
-			select3_table();
+			Select_Names();
 		}
 
 
-		public void select3_table()
+		public void Select_Names()
 		{
 			DBManager cDB=new DBManager();
 			cDB.Connect(true);
@@ -94,10 +95,10 @@ namespace BraleVio
 			cDB.Dc.Dispose();
 			cDB.Con.Close();
 			cDB.Con.Dispose();
-			select4_table();
+			Select_LightTypes();
 		}
 
-		public void select4_table()
+		public void Select_LightTypes()
 		{
 			DBManager cDB=new DBManager();
 			cDB.Connect(true);
@@ -119,11 +120,11 @@ namespace BraleVio
 			cDB.Dc.Dispose();
 			cDB.Con.Close();
 			cDB.Con.Dispose();
-			select5_table();
+			Select_FloweringMonths();
 		}
 
 
-		public void select5_table()
+		public void Select_FloweringMonths()
 		{
 			DBManager cDB=new DBManager();
 			cDB.Connect(true);
@@ -144,11 +145,11 @@ namespace BraleVio
 			cDB.Dc.Dispose();
 			cDB.Con.Close();
 			cDB.Con.Dispose();
-			select6_table();
+			Select_PlantType();
 		}
 
 
-		public void select6_table()
+		public void Select_PlantType()
 		{
 			DBManager cDB=new DBManager();
 			cDB.Connect(true);
@@ -162,10 +163,10 @@ namespace BraleVio
 			cDB.Dc.Dispose();
 			cDB.Con.Close();
 			cDB.Con.Dispose();
-			insert1();
+			Insert_DetailTable();
 		}
 
-		public void insert1()
+		public void Insert_DetailTable()
 		{
 			DBManager oDB=new DBManager();
 			oDB.Connect(true);
@@ -194,9 +195,9 @@ namespace BraleVio
 			oDB.Da.InsertCommand.ExecuteNonQuery();
 			oDB.Con.Close();
 			oDB.Con.Dispose();
-			// These fields go back to null so the next plant starts empty. select2, select4 and
-			// select5 append to them and test for null to spot "no rows", so a leftover value
-			// would be carried into the next plant's record.
+			// These fields go back to null so the next plant starts empty. Select_Colours,
+			// Select_LightTypes and Select_FloweringMonths append to them and test for null to
+			// spot "no rows", so a leftover value would be carried into the next plant's record.
 			cPlantInfo.color1=null;
 			cPlantInfo.month_name1=null;
 			cPlantInfo.plant_name1=null;
@@ -216,7 +217,7 @@ namespace BraleVio
 
 		public void reload()
 		{
-			timer5.Enabled = true;
+			timerReload.Enabled = true;
 		}
 
 		public void Procedure_Disable()
@@ -388,9 +389,9 @@ namespace BraleVio
 					{
 						try
 						{
-							// The snapshot runs from timer3 with counter=1, just as saving does
-							// with timer2.
-							timer3.Enabled=true;
+							// The snapshot runs from timerSnapshot with counter=1, just as saving does
+							// with timerSaveToGallery.
+							timerSnapshot.Enabled=true;
 							counter=1;
 						}
 						catch
@@ -424,7 +425,7 @@ namespace BraleVio
 						if(result == DialogResult.Yes)
 						{
 							this.Cursor = Cursors.WaitCursor;
-							timer2.Enabled=true;
+							timerSaveToGallery.Enabled=true;
 							counter=1;
 							boolPrintdesign=true;
 						}
@@ -545,7 +546,7 @@ namespace BraleVio
 				    else
 					{
 							// Cancel leaves the user in hardscape mode. OK reloads and starts
-							// timer6.
+							// timerLoadPlants.
 							r=MessageBox.Show( this,message1, "Please complete all Mulch (Garden Bed) and Lawn drawings before proceeding.",MessageBoxButtons.OKCancel,MessageBoxIcon.Exclamation);
 							if(r==DialogResult.Cancel)
 							{
@@ -554,7 +555,7 @@ namespace BraleVio
 							else
 							{
 								reload();
-								timer6.Enabled=true;
+								timerLoadPlants.Enabled=true;
 							}
 					}
 				}
@@ -570,7 +571,7 @@ namespace BraleVio
 		}
 		
 
-		public void Procedure_PlantToThrash()
+		public void Procedure_PlantToTrash()
 		{
 			try
 			{
@@ -1039,12 +1040,12 @@ namespace BraleVio
 			}
 		}
 
-		private void timer2_Tick(object sender, System.EventArgs e)
+		private void timerSaveToGallery_Tick(object sender, System.EventArgs e)
 		{
 			this.Cursor=Cursors.WaitCursor;
 			// The timer is switched off at once so the capture runs on a single tick. counter==1
 			// is set by Procedure_SaveDesign.
-			timer2.Enabled=false;
+			timerSaveToGallery.Enabled=false;
 			if(counter==1)
 			{
 				//To capture the landscape image upon the save button click					

@@ -192,18 +192,18 @@ namespace BraleVio {
 		/// <summary>
 		/// A splash form is created with every fMain, before InitializeComponent runs.
 		/// </summary>
-		Form frm = new splash();
+		Form splashForm = new splash();
 		private ToolStripMenuItem gotoWebsiteToolStripMenuItem;
 		private ToolStripSeparator toolStripSeparator5;
 		private ToolStripMenuItem hZonetoolmenu;
 		private ToolStripSeparator toolStripSeparator12;
 		private PictureBox picBuyNow;
 		private Timer timerDemo;
-		private Timer timer2;
-		private Timer timer3;
-		private Timer timer4;
-		private Timer timer5;
-		private Timer timer6;
+		private Timer timerSaveToGallery;
+		private Timer timerSnapshot;
+		private Timer timerMulchOff;
+		private Timer timerReload;
+		private Timer timerLoadPlants;
 		private TextBox textBox1;
 		private ToolTip toolTip1;
 		private ToolTip toolTip2;
@@ -221,7 +221,7 @@ namespace BraleVio {
 		private ContextMenuStrip cMenuRotation;
 		private ToolStripMenuItem tsmiFlip;
 		private ToolStripMenuItem deleteToolStripMenuItem;
-		private ToolStripMenuItem toolStripMenuItem1;
+		private ToolStripMenuItem resizeToolStripMenuItem;
 		private ToolStripMenuItem tsmiResize10;
 		private ToolStripMenuItem tsmiResize20;
 		private ToolStripMenuItem tsmiResize30;
@@ -238,7 +238,7 @@ namespace BraleVio {
 		private ToolStripSeparator toolStripSeparator3;
 		private ToolStripMenuItem InfoMenuToolStripMenuItem;
 		private ToolStripSeparator toolStripSeparator4;
-		private ToolStripMenuItem showMetaInfoTesTToolStripMenuItem;
+		private ToolStripMenuItem metadataToolStripMenuItem;
 		private ToolStripMenuItem rotationToolStripMenuItem;
 		private ToolStripMenuItem tsmiRotate90CW;
 		private ToolStripMenuItem tsmiRotate90CCW;
