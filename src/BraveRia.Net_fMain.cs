@@ -757,20 +757,20 @@ namespace BraleVio
 			}
 			// The ShoppingReport row is inserted before the per-item loop runs.
 			Insert_MasterTable();
-			// z2 is a field, so its current value is visible to Select_PlantId. The loop covers
-			// indexes 0 through intIndex inclusive.
-			z2 = 0;
-			while(z2 <= intIndex)
+			// reportIndex is a field, so its current value is visible to Select_PlantId. The loop
+			// covers indexes 0 through intIndex inclusive.
+			reportIndex = 0;
+			while(reportIndex <= intIndex)
 			{
-                if(imagelist[z2] != "Deleted")            
+                if(imagelist[reportIndex] != "Deleted")            
 				{
 					Select_PlantId();
 				}
-				z2=z2+1;
+				reportIndex=reportIndex+1;
 			} 
 		}
 		/// <summary>
-		/// Inserts one ShoppingReport row named after thistext. It opens its own connection and
+		/// Inserts one ShoppingReport row named after designName. It opens its own connection and
 		/// closes it after the insert.
 		/// </summary>
 		public void Insert_MasterTable()
@@ -778,9 +778,9 @@ namespace BraleVio
 			Database.DBManager dbm = new Database.DBManager();
 			dbm.Connect(true);
 			// Doubling single quotes keeps the name inside the SQL string literal, so it's becomes
-			// it''s. A null thistext concatenates as nothing, so the row gets an empty
+			// it''s. A null designName concatenates as nothing, so the row gets an empty
 			// Design_name.
-			string safeText = thistext == null ? null : thistext.Replace("'", "''");
+			string safeText = designName == null ? null : designName.Replace("'", "''");
 			string myStr = "Insert Into ShoppingReport (Design_name) values ('" + safeText + "')";
 			dbm.NewCommand(myStr);
 			dbm.Dc.ExecuteNonQuery();

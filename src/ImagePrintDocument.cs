@@ -34,16 +34,16 @@ namespace BraleVio
         #region "ImagePrintDocument"
         /// <summary>
         /// The blank template is built once and cached in Gallery.ImgPrintTemplate, so later
-        /// documents reuse it. Param1 is the design name.
+        /// documents reuse it.
         /// </summary>
-        public ImagePrintDocument(string Param1)
+        public ImagePrintDocument(string designName)
         {
             //If Template doesn't exist...Create New Template Image and Print
             if (Gallery.ImgPrintTemplate == null)
             {
                 createTemplateImage();
             }
-            createPages(Param1);
+            createPages(designName);
             // Set after the page bitmaps exist, so it affects only the printer page setup, not
             // their content.
             DefaultPageSettings.Landscape = true;
@@ -162,7 +162,7 @@ namespace BraleVio
         #endregion
 
         #region "Create Pages"
-        public void createPages(string Param1)
+        public void createPages(string designName)
         {
 
             DBManager dbmanager = new DBManager();
@@ -175,7 +175,7 @@ namespace BraleVio
             string qry = "Select Design_No From ShoppingReport Where Design_Name=?";
             OleDbCommand cmdMaster = new OleDbCommand(qry, dbmanager.Con);
             // A null design name is sent as an empty string.
-            cmdMaster.Parameters.AddWithValue("@Design_Name", Param1 ?? string.Empty);
+            cmdMaster.Parameters.AddWithValue("@Design_Name", designName ?? string.Empty);
             
             dbmanager.Da = new OleDbDataAdapter(cmdMaster);
             dbmanager.Da.Fill(dbmanager.Ds, "Sr_Master");
@@ -207,12 +207,12 @@ namespace BraleVio
                 float fLightType_X = 550, fLightType_Y = 210;
                 float fFloweringTime_X = 760, fFloweringTime_Y = 210;
                 float fMaxHeight_X = 210, fMaxHeight_Y = 210;
-                // iImage2_X holds the photo's y, not x. It starts at 100 and grows by 70 before
-                // each draw, so photos sit at y 170, 240 and so on up to 590.
-                int iImage1_X = 135, iImage2_X = 100, iImage_Width = 85, iImage_Height = 70;
+                // iImage_Y starts at 100 and grows by 70 before each draw, so photos sit at y 170,
+                // 240 and so on up to 590.
+                int iImage1_X = 135, iImage_Y = 100, iImage_Width = 85, iImage_Height = 70;
                 int iImage3_X = 675, iImage4_X = 700, iImage5_X = 725;
                 // These hold the light icons' y. They start at 185 and step 68 per row.
-                int iTemp3_X = 185, iTemp4_X = 185, iTemp5_X = 185;
+                int iTemp3_Y = 185, iTemp4_Y = 185, iTemp5_Y = 185;
                 int iTemp_Width = 25, iTemp_Height = 25;
                 // Ceiling division. 15 rows give 2 full pages and a remainder of 1, so 3 pages.
                 int iRowRemain = iRows % 7;
@@ -234,9 +234,9 @@ namespace BraleVio
                     {
 
                         PointF ptnfCurrent = new PointF(0, 0);
-                        iImage2_X += 70;
+                        iImage_Y += 70;
                         Image imgPlantImage = Image.FromFile(cAppInfo.RootPath + "/image/" + dbmanager.Ds.Tables["Sr_Detail"].Rows[iRowCount].ItemArray[0]);
-                        Rectangle rctImage = new Rectangle(iImage1_X, iImage2_X, iImage_Width, iImage_Height);
+                        Rectangle rctImage = new Rectangle(iImage1_X, iImage_Y, iImage_Width, iImage_Height);
                         grfx.DrawImage(imgPlantImage, rctImage);
                         imgPlantImage.Dispose();
 
@@ -253,7 +253,7 @@ namespace BraleVio
                                 if (iLight == 0)
                                 {
                                     Image imgTempImage3 = Image.FromFile(cAppInfo.RootPath + "/image/" + split[iLight]);
-                                    Rectangle rctTemplateImage3 = new Rectangle(iImage3_X, iTemp3_X, iTemp_Width, iTemp_Height);
+                                    Rectangle rctTemplateImage3 = new Rectangle(iImage3_X, iTemp3_Y, iTemp_Width, iTemp_Height);
                                     grfx.DrawImage(imgTempImage3, rctTemplateImage3);
                                     imgTempImage3.Dispose();
                                 }
@@ -261,14 +261,14 @@ namespace BraleVio
                                 {
 
                                     Image imgTempImage4 = Image.FromFile(cAppInfo.RootPath + "/image/" + split[iLight]);
-                                    Rectangle rctTemplateImage4 = new Rectangle(iImage4_X, iTemp4_X, iTemp_Width, iTemp_Height);
+                                    Rectangle rctTemplateImage4 = new Rectangle(iImage4_X, iTemp4_Y, iTemp_Width, iTemp_Height);
                                     grfx.DrawImage(imgTempImage4, rctTemplateImage4);
                                     imgTempImage4.Dispose();
                                 }
                                 if (iLight == 2)
                                 {
                                     Image imgTempImage5 = Image.FromFile(cAppInfo.RootPath + "/image/" + split[iLight]);
-                                    Rectangle rctTemplateImage5 = new Rectangle(iImage5_X, iTemp5_X, iTemp_Width, iTemp_Height);
+                                    Rectangle rctTemplateImage5 = new Rectangle(iImage5_X, iTemp5_Y, iTemp_Width, iTemp_Height);
                                     grfx.DrawImage(imgTempImage5, rctTemplateImage5);
                                     imgTempImage5.Dispose();
 
@@ -277,9 +277,9 @@ namespace BraleVio
                         }// end if (light != "NA")
 
                         // Stepped even for rows without icons, so later rows stay aligned.
-                        iTemp3_X += 68;
-                        iTemp4_X += 68;
-                        iTemp5_X += 68;
+                        iTemp3_Y += 68;
+                        iTemp4_Y += 68;
+                        iTemp5_Y += 68;
 
                         cImageMetadata md = new cImageMetadata();
                         md.setdata(
@@ -379,8 +379,8 @@ namespace BraleVio
                     grfx.Dispose();
                     // Positions return to the first row for the next page.
                     fCommonName_Y = 188; fPlantName_Y = 188; fPlantType_Y = 210; fColor_Y = 210; fLightType_Y = 210; fFloweringTime_Y = 210; fMaxHeight_Y = 210;
-                    iImage2_X = 100;
-                    iTemp3_X = 185; iTemp4_X = 185; iTemp5_X = 185;
+                    iImage_Y = 100;
+                    iTemp3_Y = 185; iTemp4_Y = 185; iTemp5_Y = 185;
                 }//End for each page
                 //Release All Resources
                 fontArial.Dispose();

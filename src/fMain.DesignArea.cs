@@ -65,7 +65,7 @@ namespace BraleVio
 			{
 				// A texture is chosen: this press adds an outline point on mouse-up, and the fill
 				// through all the points replaces the one drawn so far.
-				if (al.Count > 0 && _temp2 is FillCloseCurveDraw)
+				if (outlinePoints.Count > 0 && _temp2 is FillCloseCurveDraw)
 					_primitives.Remove(_temp2);
 				boolDraw = true;
 			}

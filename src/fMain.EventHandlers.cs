@@ -70,18 +70,18 @@ namespace BraleVio
                     // such as ".jpg".
                     str1 = str1.Remove(str1.Length - 4, 4);
                     string[] parts = fname.Split(Path.DirectorySeparatorChar);
-                    this.conct = "";
+                    this.joinedFolder = "";
                     // Joins every part except the file name, each with a leading separator.
                     // Substring(1) below then removes the first one, e.g.
                     // {"C:","Designs","yard.jpg"} gives "\C:\Designs" and then "C:\Designs".
                     for (i = 0; i < parts.GetUpperBound(0); i++) {
-                        this.conct = this.conct + Path.DirectorySeparatorChar + parts[i].ToString();
+                        this.joinedFolder = this.joinedFolder + Path.DirectorySeparatorChar + parts[i].ToString();
                     }
-                    st = (this.conct.Substring(1)).ToString();
+                    snapshotFolder = (this.joinedFolder.Substring(1)).ToString();
                     // Exact, case-sensitive string match, so the Gallery folder is caught only
                     // when the path is spelled the same way as RootPath. The save is refused there
                     // and the gallery's files are left as they are.
-                    if (st == Path.Combine(cAppInfo.RootPath, "Gallery")) {
+                    if (snapshotFolder == Path.Combine(cAppInfo.RootPath, "Gallery")) {
                         MessageBox.Show(this, " Design  exists. Please save in a different Folder.", "BraleVio", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     } else {
                         // FilterIndex is 1-based and only one filter is offered, so 1 means JPEG.

@@ -26,15 +26,15 @@ namespace BraleVio
 			DBManager cDB =new DBManager();
 			cDB.Connect(true);
 			cDB.NewCommand("select pid from st_Copy where thlib=?");
-			cDB.Dc.Parameters.Add(new OleDbParameter("@thlib",imagelist[z2] ?? ""));
+			cDB.Dc.Parameters.Add(new OleDbParameter("@thlib",imagelist[reportIndex] ?? ""));
 			cDB.Dr=cDB.Dc.ExecuteReader();
 			// "NA" marks "no row found". When several rows match, the last pid read wins.
-			pt="NA";
+			pidText="NA";
 			while(cDB.Dr.Read())
 			{
-				pt=cDB.Dr.GetValue(0).ToString();
+				pidText=cDB.Dr.GetValue(0).ToString();
 			}
-			if(pt=="NA")
+			if(pidText=="NA")
 			{
 				cPlantInfo.reset();
 				cDB.Dc.Dispose();
@@ -44,7 +44,7 @@ namespace BraleVio
 			}
 			else
 			{
-				cPlantInfo.pid1=Convert.ToInt32(pt.ToString());
+				cPlantInfo.pid1=Convert.ToInt32(pidText.ToString());
 				cDB.Dc.Dispose();
 				cDB.Con.Close();
 				cDB.Con.Dispose();
@@ -173,7 +173,7 @@ namespace BraleVio
 			int design_num;
 			string SR_select="Select Design_No From ShoppingReport Where Design_Name=?";
 			oDB.Da.SelectCommand=new OleDbCommand(SR_select,oDB.Con);
-			oDB.Da.SelectCommand.Parameters.AddWithValue("@Design_Name",thistext ?? "");
+			oDB.Da.SelectCommand.Parameters.AddWithValue("@Design_Name",designName ?? "");
 			oDB.Da.Fill(oDB.Ds,"SR_Master");
 			// Rows[0] throws if no ShoppingReport row carries this design name. When several rows
 			// match, the first one filled supplies the design number.
@@ -184,7 +184,7 @@ namespace BraleVio
 			// OLE DB binds '?' placeholders by position, not by name, so these AddWithValue calls
 			// must stay in the same order as the '?' marks. thlib goes second, then common name
 			// through max height.
-			oDB.Da.InsertCommand.Parameters.AddWithValue("@thlib",imagelist[z2] ?? "");
+			oDB.Da.InsertCommand.Parameters.AddWithValue("@thlib",imagelist[reportIndex] ?? "");
 			oDB.Da.InsertCommand.Parameters.AddWithValue("@common_name",cPlantInfo.common_name1 ?? "");
 			oDB.Da.InsertCommand.Parameters.AddWithValue("@plant_name",cPlantInfo.plant_name1 ?? "");
 			oDB.Da.InsertCommand.Parameters.AddWithValue("@plant_type",cPlantInfo.plant_type1 ?? "");
@@ -253,9 +253,9 @@ namespace BraleVio
 		{
 			try
 			{
-				string photosnap = thistext +".jpg"; 
+				string photosnap = designName +".jpg"; 
 				boolResize=false;
-				FinishedDesign fname = new FinishedDesign();
+				FinishedDesign finishedDesign = new FinishedDesign();
 				if(boolAppmain01==true)
 				{
 					if(boolPrintdesign==true)
@@ -267,10 +267,10 @@ namespace BraleVio
 							this.result = MessageBox.Show (this," Please ensure that your printer is connected and  powered on.\n\n Click  the OK Button  when you’re  ready to print the Landscape Design Page." ,"Print Design", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
 							if (this.result == DialogResult.OK)
 							{
-								fname.report =thistext;
-								fname.filename =thistext;
-								fname.Show();
-								if(fname.result==true)
+								finishedDesign.report =designName;
+								finishedDesign.filename =designName;
+								finishedDesign.Show();
+								if(finishedDesign.result==true)
 								{
 									this.result1 = MessageBox.Show (this," The Landscape Design has been printed. Click \n OK when you’re ready to print the Shopping List." ,"Print Design", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
 								}
@@ -278,11 +278,11 @@ namespace BraleVio
 							
 							// The shopping list prints only when the design page reported success
 							// and the second prompt was answered OK.
-							if(fname.result == true && result1 == DialogResult.OK)
+							if(finishedDesign.result == true && result1 == DialogResult.OK)
 							{
 								PrintDialog printDialog1 = new PrintDialog();
 								//save the design name in a string variable.
-								string square_feet=thistext;
+								string square_feet=designName;
 								ImagePrintDocument pd = new ImagePrintDocument(square_feet);
 								printDialog1.Document = pd;
 								if (pd.res!=DialogResult.OK)
@@ -705,8 +705,8 @@ namespace BraleVio
 				Form3 f3=new Form3();
 				f3.ShowDialog();
 				flag=f3.Flag1;
-				thistext = fLoadImg.txtPictureName.Text;
-				this.Text = thistext + "-BraleVio";
+				designName = fLoadImg.txtPictureName.Text;
+				this.Text = designName + "-BraleVio";
 				// Convert.ToInt32 throws if the hardiness combo text is not a number.
 				hardzone=Convert.ToInt32(f3.cmbHardiness.Text.ToString());
 				boolAppmain01=true;
@@ -1062,7 +1062,7 @@ namespace BraleVio
 				g.ReleaseHdc(dc);
 				g1.ReleaseHdc(dc1);
 
-				string photosnap= thistext; 
+				string photosnap= designName; 
 				// The file name is the design name, the same one the print path checks for with
 				// the ".jpg" added.
 				im.Save(paths+photosnap +".jpg",System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -1072,7 +1072,7 @@ namespace BraleVio
 	
 				MessageBox.Show(this,"'"+photosnap.ToString()+"'" +" saved to Gallery.","BraleVio",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 				counter=0;
-				// The report is written while thistext still names this design, and before
+				// The report is written while designName still names this design, and before
 				// Procedure_Disable clears the picture areas.
 				this.database_report();
 				Procedure_Disable();

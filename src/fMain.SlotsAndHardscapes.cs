@@ -55,7 +55,7 @@ namespace BraleVio
 				boolMouseDown = true;
 				boolmulch = true;
 				// A texture chosen again starts a new outline.
-				al.Clear();
+				outlinePoints.Clear();
 			}
 			// This test runs after the hardscape branch, so boolMulchDisable alone decides the
 			// final value of boolmulch.
@@ -304,24 +304,24 @@ namespace BraleVio
 
 					string[] result;
 					Point p1;
-					int l = al.Count;
+					int l = outlinePoints.Count;
 
 					Point[] setpoint = new Point[l - 1];
-					string strr111 = al[0].ToString();
+					string strr111 = outlinePoints[0].ToString();
 					result = strr111.Split(new char[] { ',' }, 2);
 
-					if (al.Count > 1)
+					if (outlinePoints.Count > 1)
 					{
-						// Entries in al are "x,y" strings. Split with a count of 2 keeps
+						// Entries in outlinePoints are "x,y" strings. Split with a count of 2 keeps
 						// everything after the first comma in the y part.
-						for (i = 0; i < al.Count - 1; i++)
+						for (i = 0; i < outlinePoints.Count - 1; i++)
 						{
-							string idx = al[i].ToString(); ;
-							result = idx.Split(new char[] { ',' }, 2);
-							xx1 = int.Parse(result[0]);
-							y1 = int.Parse(result[1]);
+							string entry = outlinePoints[i].ToString();
+							result = entry.Split(new char[] { ',' }, 2);
+							pointX = int.Parse(result[0]);
+							pointY = int.Parse(result[1]);
 
-							p1 = new Point(xx1, y1);
+							p1 = new Point(pointX, pointY);
 							setpoint[i] = p1;
 						}
 
@@ -369,23 +369,23 @@ namespace BraleVio
 
 					string[] result;
 					Point p1;
-					int a = al.Count;
+					int a = outlinePoints.Count;
 					if (a > 0)
 					{
-						// The last entry in al is left out of the polygon, so the array holds
-						// Count-1 points.
+						// The last entry in outlinePoints is left out of the polygon, so the array
+						// holds Count-1 points.
 						Point[] setpoint = new Point[a - 1];
 
-						if (al.Count > 0)
+						if (outlinePoints.Count > 0)
 						{
-							for (i = 0; i < al.Count - 1; i++)
+							for (i = 0; i < outlinePoints.Count - 1; i++)
 							{
-								string idx = al[i].ToString(); ;
-								result = idx.Split(new char[] { ',' }, 2);
-								xx1 = int.Parse(result[0]);
-								y1 = int.Parse(result[1]);
+								string entry = outlinePoints[i].ToString();
+								result = entry.Split(new char[] { ',' }, 2);
+								pointX = int.Parse(result[0]);
+								pointY = int.Parse(result[1]);
 
-								p1 = new Point(xx1, y1);
+								p1 = new Point(pointX, pointY);
 								setpoint[i] = p1;
 							}
 						}
@@ -439,8 +439,8 @@ namespace BraleVio
 				// In hardscape mode each mouse-up of a press that Form1_MouseDown took as drawing
 				// adds one outline vertex, stored as an "x,y" string offset by 2 pixels; for
 				// example, a release at (100,50) stores "102,52".
-				al.Add((e.X + 2) + "," + (e.Y + 2));
-				if (al.Count > 0)
+				outlinePoints.Add((e.X + 2) + "," + (e.Y + 2));
+				if (outlinePoints.Count > 0)
 				{
 					callEvent();
 				}

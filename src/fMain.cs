@@ -41,11 +41,11 @@ namespace BraleVio {
 		public int hardzone;
 		public bool boolMove;
 		public bool boolMouseDown;
-		public string thistext;
+		public string designName;
 		public bool home_image_loaded;
 		public int a = 0;
 		public string str = string.Empty, str1 = string.Empty, s = string.Empty;
-		public int Cx, Cy, z2, ex, ey;
+		public int Cx, Cy, reportIndex, ex, ey;
 		public int index = 0;
 		public bool boolPrintdesign = false;
 		public bool boolResize;
@@ -74,8 +74,8 @@ namespace BraleVio {
 
 		public string fname;
 
-		public string pt;
-		private string st;
+		public string pidText;
+		private string snapshotFolder;
 		private bool _dragging = false;
 		/// <summary>
 		/// Static, so the value is shared by every fMain instance.
@@ -103,7 +103,7 @@ namespace BraleVio {
 		/// ImportTypeArea.
 		/// </summary>
 		public PictureBox[] ImageArea = new PictureBox[6];
-		private string conct = "";
+		private string joinedFolder = "";
 
 		private Primitive _topPrimitive;
 		private PrimitiveCollection _primitives = new PrimitiveCollection();
@@ -115,9 +115,9 @@ namespace BraleVio {
 
 		public bool boolBringfront = false;
 		public int  mx, my, mousex, mousey;
-		private int xx1 = 0;
+		private int pointX = 0;
 		public bool one = false;
-		private int y1 = 0;
+		private int pointY = 0;
 		private Point[] pList;
 		private int PntIcr = 0;
 		public bool boolDraw = true;
@@ -161,7 +161,7 @@ namespace BraleVio {
 		public string paths = cAppInfo.RootPath + "/Gallery/";
 		public string path1 = cAppInfo.RootPath;
 		public string path2 = cAppInfo.RootPath;
-		private ArrayList al = new ArrayList();
+		private ArrayList outlinePoints = new ArrayList();
 		public string imagepath = "";
 
 		public string path = cAppInfo.RootPath + "\\image\\";
