@@ -76,8 +76,8 @@ namespace BraleVio
 						ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[0,import_type_index]);		
 	
-						image_path[1]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[0,import_type_index];
-						toolTip1.SetToolTip(ImageArea[0], (string)ImportTypeTooltip[0,import_type_index]);	
+						image_path[1]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0,import_type_index];
+						toolTip1.SetToolTip(ImageArea[0], ImportTypeTooltip[0,import_type_index]);	
 						
 					}
 					// StretchImage is set whichever branch ran, so default and user images both
@@ -103,8 +103,8 @@ namespace BraleVio
 						ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[1,import_type_index]);		
 	
-						image_path[2]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[1,import_type_index];
-						toolTip1.SetToolTip(ImageArea[1], (string)ImportTypeTooltip[1,import_type_index]);						
+						image_path[2]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1,import_type_index];
+						toolTip1.SetToolTip(ImageArea[1], ImportTypeTooltip[1,import_type_index]);						
 					}
 					ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
 			
@@ -127,8 +127,8 @@ namespace BraleVio
 						ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[2,import_type_index]);		
 	
-						image_path[3]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[2,import_type_index];
-						toolTip1.SetToolTip(ImageArea[2], (string)ImportTypeTooltip[2,import_type_index]);						
+						image_path[3]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2,import_type_index];
+						toolTip1.SetToolTip(ImageArea[2], ImportTypeTooltip[2,import_type_index]);						
 					}
 					ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
 			
@@ -151,8 +151,8 @@ namespace BraleVio
 						ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[3,import_type_index]);		
 	
-						image_path[4]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[3,import_type_index];
-						toolTip1.SetToolTip(ImageArea[3], (string)ImportTypeTooltip[3,import_type_index]);						
+						image_path[4]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3,import_type_index];
+						toolTip1.SetToolTip(ImageArea[3], ImportTypeTooltip[3,import_type_index]);						
 					}
 					ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
 			
@@ -175,8 +175,8 @@ namespace BraleVio
 						ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[4,import_type_index]);		
 	
-						image_path[5]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[4,import_type_index];
-						toolTip1.SetToolTip(ImageArea[4], (string)ImportTypeTooltip[4,import_type_index]);						
+						image_path[5]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4,import_type_index];
+						toolTip1.SetToolTip(ImageArea[4], ImportTypeTooltip[4,import_type_index]);						
 					}
 					ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -199,8 +199,8 @@ namespace BraleVio
 						ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[5,import_type_index]);		
 	
-						image_path[6]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[5,import_type_index];
-						toolTip1.SetToolTip(ImageArea[5], (string)ImportTypeTooltip[5,import_type_index]);						
+						image_path[6]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5,import_type_index];
+						toolTip1.SetToolTip(ImageArea[5], ImportTypeTooltip[5,import_type_index]);						
 					}
 
 					ImageArea[5].SizeMode = PictureBoxSizeMode.StretchImage;
@@ -266,8 +266,8 @@ namespace BraleVio
 						ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[0,import_type_index]);		
 	
-						image_path[1]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[0,import_type_index];
-						toolTip1.SetToolTip(ImageArea[0], (string)ImportTypeTooltip[0,import_type_index]);	
+						image_path[1]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0,import_type_index];
+						toolTip1.SetToolTip(ImageArea[0], ImportTypeTooltip[0,import_type_index]);	
 						
 					}
 					ImageArea[0].SizeMode = PictureBoxSizeMode.StretchImage;			
@@ -291,8 +291,8 @@ namespace BraleVio
 						ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[1,import_type_index]);		
 	
-						image_path[2]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[1,import_type_index];
-						toolTip1.SetToolTip(ImageArea[1], (string)ImportTypeTooltip[1,import_type_index]);						
+						image_path[2]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1,import_type_index];
+						toolTip1.SetToolTip(ImageArea[1], ImportTypeTooltip[1,import_type_index]);						
 					}
 					ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
 			
@@ -315,8 +315,8 @@ namespace BraleVio
 						ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[2,import_type_index]);		
 	
-						image_path[3]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[2,import_type_index];
-						toolTip1.SetToolTip(ImageArea[2], (string)ImportTypeTooltip[2,import_type_index]);						
+						image_path[3]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2,import_type_index];
+						toolTip1.SetToolTip(ImageArea[2], ImportTypeTooltip[2,import_type_index]);						
 					}
 					ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
 			
@@ -339,8 +339,8 @@ namespace BraleVio
 						ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[3,import_type_index]);		
 	
-						image_path[4]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[3,import_type_index];
-						toolTip1.SetToolTip(ImageArea[3], (string)ImportTypeTooltip[3,import_type_index]);						
+						image_path[4]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3,import_type_index];
+						toolTip1.SetToolTip(ImageArea[3], ImportTypeTooltip[3,import_type_index]);						
 					}
 					ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
 			
@@ -363,8 +363,8 @@ namespace BraleVio
 						ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[4,import_type_index]);		
 	
-						image_path[5]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[4,import_type_index];
-						toolTip1.SetToolTip(ImageArea[4], (string)ImportTypeTooltip[4,import_type_index]);						
+						image_path[5]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4,import_type_index];
+						toolTip1.SetToolTip(ImageArea[4], ImportTypeTooltip[4,import_type_index]);						
 					}
 					ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -387,8 +387,8 @@ namespace BraleVio
 						ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[5,import_type_index]);		
 	
-						image_path[6]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[5,import_type_index];
-						toolTip1.SetToolTip(ImageArea[5], (string)ImportTypeTooltip[5,import_type_index]);						
+						image_path[6]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5,import_type_index];
+						toolTip1.SetToolTip(ImageArea[5], ImportTypeTooltip[5,import_type_index]);						
 					}
 
 					ImageArea[5].SizeMode = PictureBoxSizeMode.StretchImage;
@@ -466,8 +466,8 @@ namespace BraleVio
 						ImageArea[0].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[0,import_type_index]);		
 	
-						image_path[1]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[0,import_type_index];
-						toolTip1.SetToolTip(ImageArea[0], (string)ImportTypeTooltip[0,import_type_index]);											
+						image_path[1]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0,import_type_index];
+						toolTip1.SetToolTip(ImageArea[0], ImportTypeTooltip[0,import_type_index]);											
 						ImageArea[0].SizeMode = PictureBoxSizeMode.StretchImage;			
 					}
 					ImageArea[0].SizeMode = PictureBoxSizeMode.StretchImage;			
@@ -491,8 +491,8 @@ namespace BraleVio
 						ImageArea[1].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[1,import_type_index]);		
 	
-						image_path[2]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[1,import_type_index];					
-						toolTip1.SetToolTip(ImageArea[1], (string)ImportTypeTooltip[1,import_type_index]);
+						image_path[2]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1,import_type_index];					
+						toolTip1.SetToolTip(ImageArea[1], ImportTypeTooltip[1,import_type_index]);
 						ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
 					}
 					ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
@@ -516,8 +516,8 @@ namespace BraleVio
 						ImageArea[2].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[2,import_type_index]);		
 	
-						image_path[3]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[2,import_type_index];
-						toolTip1.SetToolTip(ImageArea[2], (string)ImportTypeTooltip[2,import_type_index]);	
+						image_path[3]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2,import_type_index];
+						toolTip1.SetToolTip(ImageArea[2], ImportTypeTooltip[2,import_type_index]);	
 						ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
 					}
 					ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
@@ -541,8 +541,8 @@ namespace BraleVio
 						ImageArea[3].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[3,import_type_index]);		
 	
-						image_path[4]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[3,import_type_index];
-						toolTip1.SetToolTip(ImageArea[3], (string)ImportTypeTooltip[3,import_type_index]);
+						image_path[4]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3,import_type_index];
+						toolTip1.SetToolTip(ImageArea[3], ImportTypeTooltip[3,import_type_index]);
 						ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
 					}
 					ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
@@ -566,8 +566,8 @@ namespace BraleVio
 						ImageArea[4].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[4,import_type_index]);		
 	
-						image_path[5]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[4,import_type_index];
-						toolTip1.SetToolTip(ImageArea[4], (string)ImportTypeTooltip[4,import_type_index]);	
+						image_path[5]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4,import_type_index];
+						toolTip1.SetToolTip(ImageArea[4], ImportTypeTooltip[4,import_type_index]);	
 						ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
 					}
 					ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
@@ -591,8 +591,8 @@ namespace BraleVio
 						ImageArea[5].Image = System.Drawing.Image.FromFile(Classes.cAppInfo.RootPath + "/image/" 
 							+ ImportTypeImageDir[import_type_index] +"/" +  ImportTypeFilename[5,import_type_index]);		
 	
-						image_path[6]		= ImportTypeImageSubDir[import_type_index] + (string)ImportTypeFilename[5,import_type_index];
-						toolTip1.SetToolTip(ImageArea[5], (string)ImportTypeTooltip[5,import_type_index]);	
+						image_path[6]		= ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5,import_type_index];
+						toolTip1.SetToolTip(ImageArea[5], ImportTypeTooltip[5,import_type_index]);	
 						ImageArea[5].SizeMode = PictureBoxSizeMode.StretchImage;
 					}
 					ImageArea[5].SizeMode = PictureBoxSizeMode.StretchImage;

@@ -271,7 +271,7 @@ namespace BraleVio
 					saveFileDialog1.InitialDirectory =cAppInfo.RootPath + "\\image\\designs\\";
 					saveFileDialog1.Filter = "Jpeg Image|*.jpg";
 					saveFileDialog1.Title = "Save an Image File";	
-					string s=comboBox1.Text.ToString();
+					string s=comboBox1.Text;
 					saveFileDialog1.FileName ="design.jpg";
 
 					if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -279,7 +279,7 @@ namespace BraleVio
 					
 						string file1=path+s+".jpg";
 						string file2=saveFileDialog1.FileName;
-						string s3=file2.ToString();
+						string s3=file2;
 						int len=file2.Length;
 						int ind=s3.LastIndexOf(Path.DirectorySeparatorChar);
 						string str=file2;
@@ -293,14 +293,14 @@ namespace BraleVio
 						String s2 = "";
 					
 						for(int i = 0; i<= Upper-1;i++)
-						{s2 = s2 + Path.DirectorySeparatorChar + An_Array[i].ToString();}
+						{s2 = s2 + Path.DirectorySeparatorChar + An_Array[i];}
 						
 						string s7 = s3.Substring(ind+1);
 					    // Drops the last four characters, so "x.jpg" gives "x"; this assumes a
 					    // four-character extension.
 					    s7=s7.Remove(s7.Length-4,4);
 						
-						string s8=s2.Substring(1).ToString();
+						string s8=s2.Substring(1);
 
 						// This is an ordinal string comparison, so case and separators must match
 						// RootPath exactly.
@@ -388,7 +388,7 @@ namespace BraleVio
 
 					string query1 = "Select Design_No From ShoppingReport Where Design_Name=?";
 					mgr.Da =new System.Data.OleDb.OleDbDataAdapter(query1, mgr.Con);
-					mgr.Da.SelectCommand.Parameters.AddWithValue("?", s.ToString());
+					mgr.Da.SelectCommand.Parameters.AddWithValue("?", s);
 					mgr.Da.Fill(mgr.Ds, "Design");
 
 					// Detail rows go first, while the parent rows that supply Design_No still
@@ -407,7 +407,7 @@ namespace BraleVio
 					strquery2=null;
 					strquery2="Delete From ShoppingReport Where Design_Name=?";
 					mgr.Da.DeleteCommand = new System.Data.OleDb.OleDbCommand(strquery2, mgr.Con);
-					mgr.Da.DeleteCommand.Parameters.AddWithValue("?", s.ToString());
+					mgr.Da.DeleteCommand.Parameters.AddWithValue("?", s);
 					mgr.Da.DeleteCommand.ExecuteNonQuery();
 				}
 				int count1=0;

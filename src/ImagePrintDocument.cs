@@ -84,7 +84,7 @@ namespace BraleVio
             Bitmap imgTemplate = new Bitmap(871, 783);
             Graphics grfx = Graphics.FromImage(imgTemplate);
             grfx.Clear(Color.White);
-            string ls_rootpath = cAppInfo.RootPath.ToString();
+            string ls_rootpath = cAppInfo.RootPath;
 
             //Header Image
             Image imgHeader = Image.FromFile(ls_rootpath + "/image/report_template_4_head.GIF");
@@ -166,7 +166,7 @@ namespace BraleVio
         {
 
             DBManager dbmanager = new DBManager();
-            string ls_rootpath = cAppInfo.RootPath.ToString();
+            string ls_rootpath = cAppInfo.RootPath;
             dbmanager.Connect(true);
             int iDesignNo = 0;
             try

@@ -61,7 +61,7 @@ namespace BraleVio
                 int j;
                 if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                     fname = saveFileDialog1.FileName;
-                    str = fname.ToString();
+                    str = fname;
                     j = fname.Length;
                     int i = str.LastIndexOf(Path.DirectorySeparatorChar);
                     str1 = str.Substring(i + 1);
@@ -75,9 +75,9 @@ namespace BraleVio
                     // Substring(1) below then removes the first one, e.g.
                     // {"C:","Designs","yard.jpg"} gives "\C:\Designs" and then "C:\Designs".
                     for (i = 0; i < parts.GetUpperBound(0); i++) {
-                        this.joinedFolder = this.joinedFolder + Path.DirectorySeparatorChar + parts[i].ToString();
+                        this.joinedFolder = this.joinedFolder + Path.DirectorySeparatorChar + parts[i];
                     }
-                    snapshotFolder = (this.joinedFolder.Substring(1)).ToString();
+                    snapshotFolder = this.joinedFolder.Substring(1);
                     // Exact, case-sensitive string match, so the Gallery folder is caught only
                     // when the path is spelled the same way as RootPath. The save is refused there
                     // and the gallery's files are left as they are.
@@ -90,7 +90,7 @@ namespace BraleVio
 
                             MyImage.Save(fname, System.Drawing.Imaging.ImageFormat.Jpeg);
 
-                            MessageBox.Show(this, " Snapshot '" + str1.ToString() + "' saved sucessfully.", "BraleVio", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(this, " Snapshot '" + str1 + "' saved sucessfully.", "BraleVio", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                         }
                     }
@@ -506,7 +506,7 @@ namespace BraleVio
             if (!fHardiness.Cancelled) {
                 flag = fHardiness.Flag1;
                 // A non-numeric entry makes Convert.ToInt32 throw a FormatException.
-                hardzone = Convert.ToInt32(fHardiness.cmbHardiness.Text.ToString());
+                hardzone = Convert.ToInt32(fHardiness.cmbHardiness.Text);
             }
         }
 

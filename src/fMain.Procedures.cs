@@ -44,7 +44,7 @@ namespace BraleVio
 			}
 			else
 			{
-				cPlantInfo.pid1=Convert.ToInt32(pidText.ToString());
+				cPlantInfo.pid1=Convert.ToInt32(pidText);
 				cDB.Dc.Dispose();
 				cDB.Con.Close();
 				cDB.Con.Dispose();
@@ -575,7 +575,7 @@ namespace BraleVio
 		{
 			try
 			{
-				str=_temp1.FilePath.ToString();
+				str=_temp1.FilePath;
 				int lenpath=_temp1.FilePath.Length;
 				int lastpos=str.LastIndexOf("/");
 				str1=str.Substring(lastpos+1);
@@ -708,7 +708,7 @@ namespace BraleVio
 				designName = fLoadImg.txtPictureName.Text;
 				this.Text = designName + "-BraleVio";
 				// Convert.ToInt32 throws if the hardiness combo text is not a number.
-				hardzone=Convert.ToInt32(f3.cmbHardiness.Text.ToString());
+				hardzone=Convert.ToInt32(f3.cmbHardiness.Text);
 				boolAppmain01=true;
 				Primitive p=null;
 				p = new LoadImage();
@@ -1070,7 +1070,7 @@ namespace BraleVio
 				g1.Dispose();
 				g.Dispose();
 	
-				MessageBox.Show(this,"'"+photosnap.ToString()+"'" +" saved to Gallery.","BraleVio",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+				MessageBox.Show(this,"'"+photosnap+"'" +" saved to Gallery.","BraleVio",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 				counter=0;
 				// The report is written while designName still names this design, and before
 				// Procedure_Disable clears the picture areas.

@@ -27,7 +27,7 @@ namespace BraleVio
 				ImageArea[area_index].SizeMode = PictureBoxSizeMode.StretchImage;
 				// DoDragDrop blocks until the drag ends, so the import bookkeeping below runs only
 				// after the user drops or cancels.
-				ImageArea[area_index].DoDragDrop((Bitmap)ImageArea[area_index].Image, DragDropEffects.Copy);
+				ImageArea[area_index].DoDragDrop(ImageArea[area_index].Image, DragDropEffects.Copy);
 				// Marks this slot as imported for this type, so Procedure_Hardscapes and
 				// Procedure_Putting_Greens reload the stored file and tooltip instead of the
 				// default picture.
@@ -99,12 +99,12 @@ namespace BraleVio
 					}
 					else
 					{
-						ImageArea[area_index].DoDragDrop((Bitmap)ImageArea[area_index].Image, DragDropEffects.Copy);
+						ImageArea[area_index].DoDragDrop(ImageArea[area_index].Image, DragDropEffects.Copy);
 					}
 				}
 				else
 				{
-					ImageArea[area_index].DoDragDrop((Bitmap)ImageArea[area_index].Image, DragDropEffects.Copy);
+					ImageArea[area_index].DoDragDrop(ImageArea[area_index].Image, DragDropEffects.Copy);
 				}
 			}
 		}
@@ -389,14 +389,12 @@ namespace BraleVio
 								setpoint[i] = p1;
 							}
 						}
-						Primitive primFill;
-						primFill = null;
-						primFill = new FillCloseCurveDraw();
+						FillCloseCurveDraw primFill = new FillCloseCurveDraw();
 
 						boolmulch = false;
-						((FillCloseCurveDraw)primFill).FilePath = cAppInfo.RootPath + "/image/" + image_path[x1];
-						((FillCloseCurveDraw)primFill).setpoint = setpoint;
-						_temp2 = (Primitive)primFill;
+						primFill.FilePath = cAppInfo.RootPath + "/image/" + image_path[x1];
+						primFill.setpoint = setpoint;
+						_temp2 = primFill;
 						// The fill is kept in _primitives so it is redrawn on each paint.
 						// Invalidate triggers that repaint, and Procedure_ClearImage empties the
 						// list.

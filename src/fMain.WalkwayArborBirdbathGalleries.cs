@@ -47,13 +47,13 @@ namespace BraleVio
                     {
                         ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway1.gif");
                         image_path[1] = @"/walkway_patio/walkway1.gif";
-                        toolTip1.SetToolTip((Control)ImageArea[0], "Tan and Grey Bricks");
+                        toolTip1.SetToolTip(ImageArea[0], "Tan and Grey Bricks");
                     }
                     else
                     {
                         ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[0,import_type_index]);
                         image_path[1] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[0], ImportTypeTooltip[0,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[0], ImportTypeTooltip[0,import_type_index].ToString());
                     }
                     ImageArea[0].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -61,13 +61,13 @@ namespace BraleVio
                     {
                         ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway2.gif");
                         image_path[2] = @"/walkway_patio/walkway2.gif";
-                        toolTip1.SetToolTip((Control)ImageArea[1], "White Stones");
+                        toolTip1.SetToolTip(ImageArea[1], "White Stones");
                     }
                     else
                     {
                         ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[1,import_type_index]);
                         image_path[2] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[1], ImportTypeTooltip[1,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[1], ImportTypeTooltip[1,import_type_index].ToString());
                     }
                     ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -75,13 +75,13 @@ namespace BraleVio
                     {
                         ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway3.jpg");
                         image_path[3] = @"/walkway_patio/walkway3.jpg";
-                        toolTip1.SetToolTip((Control)ImageArea[2], "Grey Bricks");
+                        toolTip1.SetToolTip(ImageArea[2], "Grey Bricks");
                     }
                     else
                     {
                         ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[2,import_type_index]);
                         image_path[3] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[2], ImportTypeTooltip[2,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[2], ImportTypeTooltip[2,import_type_index].ToString());
                     }
                     ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -89,13 +89,13 @@ namespace BraleVio
                     {
                         ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway4.jpg");
                         image_path[4] = @"/walkway_patio/walkway4.jpg";
-                        toolTip1.SetToolTip((Control)ImageArea[3], "Cobblestone");
+                        toolTip1.SetToolTip(ImageArea[3], "Cobblestone");
                     }
                     else
                     {
                         ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[3,import_type_index]);
                         image_path[4] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[3], ImportTypeTooltip[3,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[3], ImportTypeTooltip[3,import_type_index].ToString());
                     }
                     ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -103,13 +103,13 @@ namespace BraleVio
                     {
                         ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway5.jpg");
                         image_path[5] = @"/walkway_patio/walkway5.jpg";
-                        toolTip1.SetToolTip((Control)ImageArea[4], "Red Bricks");
+                        toolTip1.SetToolTip(ImageArea[4], "Red Bricks");
                     }
                     else
                     {
                         ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[4,import_type_index]);
                         image_path[5] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[4], ImportTypeTooltip[4,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[4], ImportTypeTooltip[4,import_type_index].ToString());
                     }
                     ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -117,13 +117,13 @@ namespace BraleVio
                     {
                         ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/walkway_patio/walkway6.jpg");
                         image_path[6] = @"/walkway_patio/walkway6.jpg";
-                        toolTip1.SetToolTip((Control)ImageArea[5], "Cross-hatch bricks");
+                        toolTip1.SetToolTip(ImageArea[5], "Cross-hatch bricks");
                     }
                     else
                     {
                         ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[5,import_type_index]);
                         image_path[6] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[5], ImportTypeTooltip[5,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[5], ImportTypeTooltip[5,import_type_index].ToString());
                     }
                     ImageArea[5].SizeMode = PictureBoxSizeMode.StretchImage;
                 }
@@ -172,7 +172,7 @@ namespace BraleVio
                         {
                             ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor1.gif");
                             image_path[1] = @"/arbors/arbor1.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[0], "Yorkshire Arbor");
+                            toolTip1.SetToolTip(ImageArea[0], "Yorkshire Arbor");
                         }
                         else
                         {
@@ -183,7 +183,7 @@ namespace BraleVio
                     {
                         ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[0,import_type_index]);
                         image_path[1] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[0], ImportTypeTooltip[0,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[0], ImportTypeTooltip[0,import_type_index].ToString());
                     }
 
                     ImageArea[0].SizeMode = PictureBoxSizeMode.StretchImage;
@@ -194,7 +194,7 @@ namespace BraleVio
                         {
                             ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor2.gif");
                             image_path[2] = @"/arbors/arbor2.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[1], "Brookfield Arbor");
+                            toolTip1.SetToolTip(ImageArea[1], "Brookfield Arbor");
                         }
                         else
                         {
@@ -205,7 +205,7 @@ namespace BraleVio
                     {
                         ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[1,import_type_index]);
                         image_path[2] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[1], ImportTypeTooltip[1,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[1], ImportTypeTooltip[1,import_type_index].ToString());
                     }
                     ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -215,7 +215,7 @@ namespace BraleVio
                         {
                             ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor3.gif");
                             image_path[3] = @"/arbors/arbor3.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[2], "Fairfield Arbor");
+                            toolTip1.SetToolTip(ImageArea[2], "Fairfield Arbor");
                         }
                         else
                         {
@@ -226,7 +226,7 @@ namespace BraleVio
                     {
                         ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[2,import_type_index]);
                         image_path[3] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[2], ImportTypeTooltip[2,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[2], ImportTypeTooltip[2,import_type_index].ToString());
                     }
                     ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -236,7 +236,7 @@ namespace BraleVio
                         {
                             ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor4.gif");
                             image_path[4] = @"/arbors/arbor4.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[3], "Nantucket Arbor");
+                            toolTip1.SetToolTip(ImageArea[3], "Nantucket Arbor");
                         }
                         else
                         {
@@ -247,7 +247,7 @@ namespace BraleVio
                     {
                         ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[3,import_type_index]);
                         image_path[4] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[3], ImportTypeTooltip[3,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[3], ImportTypeTooltip[3,import_type_index].ToString());
                     }
                     ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -257,7 +257,7 @@ namespace BraleVio
                         {
                             ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor5.gif");
                             image_path[5] = @"/arbors/arbor5.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[4], "Springfield Arbor");
+                            toolTip1.SetToolTip(ImageArea[4], "Springfield Arbor");
                         }
                         else
                         {
@@ -268,7 +268,7 @@ namespace BraleVio
                     {
                         ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[4,import_type_index]);
                         image_path[5] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[4], ImportTypeTooltip[4,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[4], ImportTypeTooltip[4,import_type_index].ToString());
                     }
                     ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -278,7 +278,7 @@ namespace BraleVio
                         {
                             ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/arbors/arbor6.gif");
                             image_path[6] = @"/arbors/arbor6.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[5], "Kinzer Arbor");
+                            toolTip1.SetToolTip(ImageArea[5], "Kinzer Arbor");
                         }
                         else
                         {
@@ -289,7 +289,7 @@ namespace BraleVio
                     {
                         ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[5,import_type_index]);
                         image_path[6] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[5], ImportTypeTooltip[5,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[5], ImportTypeTooltip[5,import_type_index].ToString());
                     }
                     ImageArea[5].SizeMode = PictureBoxSizeMode.StretchImage;
                 }
@@ -338,7 +338,7 @@ namespace BraleVio
                         {
                             ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath1.gif");
                             image_path[1] = @"/birdbaths/birdbath1.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[0], "Pixie Birdbath");
+                            toolTip1.SetToolTip(ImageArea[0], "Pixie Birdbath");
                         }
                         else
                         {
@@ -349,7 +349,7 @@ namespace BraleVio
                     {
                         ImageArea[0].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[0,import_type_index]);
                         image_path[1] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[0,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[0], ImportTypeTooltip[0,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[0], ImportTypeTooltip[0,import_type_index].ToString());
                     }
                     ImageArea[0].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -359,7 +359,7 @@ namespace BraleVio
                         {
                             ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath2.gif");
                             image_path[2] = @"/birdbaths/birdbath2.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[1], "Hummingbird Birdbath");
+                            toolTip1.SetToolTip(ImageArea[1], "Hummingbird Birdbath");
                         }
                         else
                         {
@@ -370,7 +370,7 @@ namespace BraleVio
                     {
                         ImageArea[1].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[1,import_type_index]);
                         image_path[2] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[1,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[1], ImportTypeTooltip[1,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[1], ImportTypeTooltip[1,import_type_index].ToString());
                     }
                     ImageArea[1].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -380,7 +380,7 @@ namespace BraleVio
                         {
                             ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath3.gif");
                             image_path[3] = @"/birdbaths/birdbath3.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[2], "Frog Bird Feeder");
+                            toolTip1.SetToolTip(ImageArea[2], "Frog Bird Feeder");
                         }
                         else
                         {
@@ -391,7 +391,7 @@ namespace BraleVio
                     {
                         ImageArea[2].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[2,import_type_index]);
                         image_path[3] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[2,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[2], ImportTypeTooltip[2,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[2], ImportTypeTooltip[2,import_type_index].ToString());
                     }
                     ImageArea[2].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -401,7 +401,7 @@ namespace BraleVio
                         {
                             ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath4.gif");
                             image_path[4] = @"/birdbaths/birdbath4.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[3], "Angel Birdbath");
+                            toolTip1.SetToolTip(ImageArea[3], "Angel Birdbath");
                         }
                         else
                         {
@@ -412,7 +412,7 @@ namespace BraleVio
                     {
                         ImageArea[3].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[3,import_type_index]);
                         image_path[4] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[3,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[3], ImportTypeTooltip[3,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[3], ImportTypeTooltip[3,import_type_index].ToString());
                     }
                     ImageArea[3].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -422,7 +422,7 @@ namespace BraleVio
                         {
                             ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath5.gif");
                             image_path[5] = @"/birdbaths/birdbath5.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[4], "Double Tray Birdbath");
+                            toolTip1.SetToolTip(ImageArea[4], "Double Tray Birdbath");
                         }
                         else
                         {
@@ -433,7 +433,7 @@ namespace BraleVio
                     {
                         ImageArea[4].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[4,import_type_index]);
                         image_path[5] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[4,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[4], ImportTypeTooltip[4,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[4], ImportTypeTooltip[4,import_type_index].ToString());
                     }
                     ImageArea[4].SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -443,7 +443,7 @@ namespace BraleVio
                         {
                             ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/birdbaths/birdbath6.gif");
                             image_path[6] = @"/birdbaths/birdbath6.gif";
-                            toolTip1.SetToolTip((Control)ImageArea[5], "Birdbath #6");
+                            toolTip1.SetToolTip(ImageArea[5], "Birdbath #6");
                         }
                         else
                         {
@@ -454,7 +454,7 @@ namespace BraleVio
                     {
                         ImageArea[5].Image = Image.FromFile(Classes.cAppInfo.RootPath + @"/image/" + ImportTypeImageDir[import_type_index] + @"/" + ImportTypeFilename[5,import_type_index]);
                         image_path[6] = ImportTypeImageSubDir[import_type_index] + ImportTypeFilename[5,import_type_index].ToString();
-                        toolTip1.SetToolTip((Control)ImageArea[5], ImportTypeTooltip[5,import_type_index].ToString());
+                        toolTip1.SetToolTip(ImageArea[5], ImportTypeTooltip[5,import_type_index].ToString());
                     }
                     ImageArea[5].SizeMode = PictureBoxSizeMode.StretchImage;
                 }

@@ -52,7 +52,7 @@ namespace BraleVio.Classes
             if (md != null)
             {
                 //============ If png file ==========
-                if (md.Format.ToString() == "png")
+                if (md.Format == "png")
                 {
                     //Retrieve the metadata blocks from the biMetadata saved in the <metadata> element
                     foreach (string query in md)
