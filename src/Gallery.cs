@@ -266,8 +266,6 @@ namespace BraleVio
 			{
 				if(comboBox1.Text!="Select design from Gallery" && comboBox1.Text!="")
 				{
-					Bitmap tempImg=new Bitmap(752,539);
-					SaveFileDialog dlg= new SaveFileDialog();
 					saveFileDialog1.InitialDirectory =cAppInfo.RootPath + "\\image\\designs\\";
 					saveFileDialog1.Filter = "Jpeg Image|*.jpg";
 					saveFileDialog1.Title = "Save an Image File";	
@@ -279,23 +277,20 @@ namespace BraleVio
 					
 						string file1=path+s+".jpg";
 						string file2=saveFileDialog1.FileName;
-						string s3=file2;
-						int len=file2.Length;
-						int ind=s3.LastIndexOf(Path.DirectorySeparatorChar);
-						string str=file2;
+						int ind=file2.LastIndexOf(Path.DirectorySeparatorChar);
 						string[] An_Array;
 						int Upper;
 			
 						// Rebuilds the chosen file's folder. For "C:\a\b\x.jpg", Upper is 3, s2
 						// becomes "\C:\a\b" and s8 "C:\a\b".
-						An_Array=str.Split(Path.DirectorySeparatorChar);
+						An_Array=file2.Split(Path.DirectorySeparatorChar);
 						Upper=An_Array.GetUpperBound(0);
 						String s2 = "";
 					
 						for(int i = 0; i<= Upper-1;i++)
 						{s2 = s2 + Path.DirectorySeparatorChar + An_Array[i];}
 						
-						string s7 = s3.Substring(ind+1);
+						string s7 = file2.Substring(ind+1);
 					    // Drops the last four characters, so "x.jpg" gives "x"; this assumes a
 					    // four-character extension.
 					    s7=s7.Remove(s7.Length-4,4);
@@ -314,8 +309,7 @@ namespace BraleVio
 							
 							if(file1 != saveFileDialog1.FileName)
 							{
-								int filterIndex = saveFileDialog1.FilterIndex;
-								if(filterIndex==1)
+								if(saveFileDialog1.FilterIndex==1)
 								{
 									PicBox_gallery.Image.Save(saveFileDialog1.FileName);
 									// Told only once the file is written.
@@ -375,7 +369,6 @@ namespace BraleVio
 			{
 				DBManager mgr=new DBManager();
 				mgr.Connect(true);
-				s=null;
 				s=comboBox1.Text;
 				// Image.FromFile keeps the file locked until the image is disposed, so this must
 				// run before File.Delete.
@@ -404,7 +397,6 @@ namespace BraleVio
 						mgr.Da.DeleteCommand.ExecuteNonQuery();
 					}
 					
-					strquery2=null;
 					strquery2="Delete From ShoppingReport Where Design_Name=?";
 					mgr.Da.DeleteCommand = new System.Data.OleDb.OleDbCommand(strquery2, mgr.Con);
 					mgr.Da.DeleteCommand.Parameters.AddWithValue("?", s);

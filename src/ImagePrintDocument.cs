@@ -166,7 +166,6 @@ namespace BraleVio
         {
 
             DBManager dbmanager = new DBManager();
-            string ls_rootpath = cAppInfo.RootPath;
             dbmanager.Connect(true);
             int iDesignNo = 0;
             try

@@ -58,11 +58,9 @@ namespace BraleVio
                 saveFileDialog1.Title = "BraleVio";
                 saveFileDialog1.FileName = "snapshot.jpg";
 
-                int j;
                 if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                     fname = saveFileDialog1.FileName;
                     str = fname;
-                    j = fname.Length;
                     int i = str.LastIndexOf(Path.DirectorySeparatorChar);
                     str1 = str.Substring(i + 1);
                     // Drops the last four characters to get the bare name for the message, e.g.
@@ -85,8 +83,7 @@ namespace BraleVio
                         MessageBox.Show(this, " Design  exists. Please save in a different Folder.", "BraleVio", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     } else {
                         // FilterIndex is 1-based and only one filter is offered, so 1 means JPEG.
-                        int j1 = saveFileDialog1.FilterIndex;
-                        if (j1 == 1) {
+                        if (saveFileDialog1.FilterIndex == 1) {
 
                             MyImage.Save(fname, System.Drawing.Imaging.ImageFormat.Jpeg);
 
@@ -138,12 +135,8 @@ namespace BraleVio
             _primitives.Clear();
             this.Invalidate();
 
-            Primitive mainImg = null;
-
-       
-
             // create new LoadImage primitive
-            mainImg = new LoadImage();
+            Primitive mainImg = new LoadImage();
             // set its image file path
             mainImg.FilePath = (cAppInfo.RootPath + "/Temp/Captured.jpg");
 

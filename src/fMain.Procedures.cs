@@ -253,7 +253,6 @@ namespace BraleVio
 		{
 			try
 			{
-				string photosnap = designName +".jpg"; 
 				boolResize=false;
 				FinishedDesign finishedDesign = new FinishedDesign();
 				if(boolAppmain01==true)
@@ -262,7 +261,7 @@ namespace BraleVio
 					{
 						// Printing needs the saved snapshot. Without the file only the "save
 						// first" message is shown.
-						if(File.Exists(pathnew+photosnap))
+						if(File.Exists(pathnew+designName+".jpg"))
 						{
 							this.result = MessageBox.Show (this," Please ensure that your printer is connected and  powered on.\n\n Click  the OK Button  when you’re  ready to print the Landscape Design Page." ,"Print Design", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
 							if (this.result == DialogResult.OK)
@@ -281,9 +280,7 @@ namespace BraleVio
 							if(finishedDesign.result == true && result1 == DialogResult.OK)
 							{
 								PrintDialog printDialog1 = new PrintDialog();
-								//save the design name in a string variable.
-								string square_feet=designName;
-								ImagePrintDocument pd = new ImagePrintDocument(square_feet);
+								ImagePrintDocument pd = new ImagePrintDocument(designName);
 								printDialog1.Document = pd;
 								if (pd.res!=DialogResult.OK)
 								{
@@ -576,7 +573,6 @@ namespace BraleVio
 			try
 			{
 				str=_temp1.FilePath;
-				int lenpath=_temp1.FilePath.Length;
 				int lastpos=str.LastIndexOf("/");
 				str1=str.Substring(lastpos+1);
 				
@@ -710,8 +706,7 @@ namespace BraleVio
 				// Convert.ToInt32 throws if the hardiness combo text is not a number.
 				hardzone=Convert.ToInt32(f3.cmbHardiness.Text);
 				boolAppmain01=true;
-				Primitive p=null;
-				p = new LoadImage();
+				Primitive p = new LoadImage();
 				
 				p.FilePath=strFilePath ;
 				p.theImage=Image.FromFile(p.FilePath);
@@ -981,16 +976,11 @@ namespace BraleVio
 			// The tooltip shows how many images lie below, for example "3 more images".
 			if(intNoImage>0)
 			{
-				string tool="";
-				tool=intNoImage.ToString();
-				tool=tool+" more images";
-				toolTip3.SetToolTip(lblDownArrow,tool);
+				toolTip3.SetToolTip(lblDownArrow,intNoImage+" more images");
 			}
 			else
 			{
-				string tool1="";
-				tool1="No more images";
-				toolTip3.SetToolTip(lblDownArrow,tool1);
+				toolTip3.SetToolTip(lblDownArrow,"No more images");
 			}
 		}
 
@@ -1027,16 +1017,11 @@ namespace BraleVio
 		{
 			if(intUpimage>0)
 			{
-				string tool="";
-				tool=intUpimage.ToString();
-				tool=tool+" more images";
-				toolTip4.SetToolTip(lblUpArrow,tool);
+				toolTip4.SetToolTip(lblUpArrow,intUpimage+" more images");
 			}
 			else
 			{
-				string tool1="";
-				tool1="No more images";
-				toolTip4.SetToolTip(lblUpArrow,tool1);
+				toolTip4.SetToolTip(lblUpArrow,"No more images");
 			}
 		}
 
@@ -1062,15 +1047,14 @@ namespace BraleVio
 				g.ReleaseHdc(dc);
 				g1.ReleaseHdc(dc1);
 
-				string photosnap= designName; 
 				// The file name is the design name, the same one the print path checks for with
 				// the ".jpg" added.
-				im.Save(paths+photosnap +".jpg",System.Drawing.Imaging.ImageFormat.Jpeg);
+				im.Save(paths+designName +".jpg",System.Drawing.Imaging.ImageFormat.Jpeg);
 				im.Dispose();
 				g1.Dispose();
 				g.Dispose();
 	
-				MessageBox.Show(this,"'"+photosnap+"'" +" saved to Gallery.","BraleVio",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+				MessageBox.Show(this,"'"+designName+"'" +" saved to Gallery.","BraleVio",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 				counter=0;
 				// The report is written while designName still names this design, and before
 				// Procedure_Disable clears the picture areas.

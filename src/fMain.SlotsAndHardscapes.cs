@@ -307,8 +307,7 @@ namespace BraleVio
 					int l = outlinePoints.Count;
 
 					Point[] setpoint = new Point[l - 1];
-					string strr111 = outlinePoints[0].ToString();
-					result = strr111.Split(new char[] { ',' }, 2);
+					result = outlinePoints[0].ToString().Split(new char[] { ',' }, 2);
 
 					if (outlinePoints.Count > 1)
 					{
